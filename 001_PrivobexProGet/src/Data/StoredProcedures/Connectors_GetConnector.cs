@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Privobex.Data;
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    #pragma warning disable 1591
+
+    public class Connectors_GetConnector : WrappedStoredProcedure<ProGetDataFactory>
+    {
+        public Connectors_GetConnector(Int32? Connector_Id)
+        {
+            this.AddParam("@Connector_Id", DbType.Int32, 0, ParameterDirection.Input, Connector_Id);
+        }
+
+        public Connectors_GetConnector_Output Execute()
+        {
+            return new Connectors_GetConnector_Output(this.ExecuteDataSet("Connectors_Extended", "ConnectorFilters"));
+        }
+
+        public sealed class Connectors_GetConnector_Output
+        {
+            private System.Data.DataSet dataSet;
+            internal Connectors_GetConnector_Output(System.Data.DataSet dataSet)
+            {
+                this.dataSet = dataSet;
+            }
+
+            public IEnumerable<Tables.Connectors_Extended> Connectors_Extended { get { return this.dataSet.Tables["Connectors_Extended"].AsStrongTyped<Tables.Connectors_Extended>(); } }
+            public IEnumerable<Tables.ConnectorFilters> ConnectorFilters { get { return this.dataSet.Tables["ConnectorFilters"].AsStrongTyped<Tables.ConnectorFilters>(); } }
+        }
+    }
+
+    #pragma warning restore 1591
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Data;
+using Privobex.Data;
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    #pragma warning disable 1591
+
+    public class Feeds_CreateOrUpdateFeed : WrappedStoredProcedure<ProGetDataFactory>
+    {
+        public Feeds_CreateOrUpdateFeed(Int32? Feed_Id, String Feed_Name, String Feed_Description, String Active_Indicator, String Cache_Connectors_Indicator, String FeedPathOverride_Text, String APIKey_Text, String SymbolServerEnabled_Indicator, String PackageStore_Configuration, String FeedType_Code, String StripSymbolFiles_Indicator, String DropPath_Text)
+        {
+            this.AddParam("@Feed_Id", DbType.Int32, 0, ParameterDirection.InputOutput, Feed_Id);
+            this.AddParam("@Feed_Name", DbType.String, 50, ParameterDirection.Input, Feed_Name);
+            this.AddParam("@Feed_Description", DbType.String, -1, ParameterDirection.Input, Feed_Description);
+            this.AddParam("@Active_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, Active_Indicator);
+            this.AddParam("@Cache_Connectors_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, Cache_Connectors_Indicator);
+            this.AddParam("@FeedPathOverride_Text", DbType.String, 260, ParameterDirection.Input, FeedPathOverride_Text);
+            this.AddParam("@APIKey_Text", DbType.String, 100, ParameterDirection.Input, APIKey_Text);
+            this.AddParam("@SymbolServerEnabled_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, SymbolServerEnabled_Indicator);
+            this.AddParam("@PackageStore_Configuration", DbType.AnsiString, -1, ParameterDirection.Input, PackageStore_Configuration);
+            this.AddParam("@FeedType_Code", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, FeedType_Code);
+            this.AddParam("@StripSymbolFiles_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, StripSymbolFiles_Indicator);
+            this.AddParam("@DropPath_Text", DbType.String, 260, ParameterDirection.Input, DropPath_Text);
+        }
+
+        public Int32? Feed_Id { get { return this.GetParamVal<Int32?>("@Feed_Id"); } }
+        public Int32? Execute()
+        {
+            this.ExecuteNonQuery();
+            return this.Feed_Id;
+        }
+    }
+
+    #pragma warning restore 1591
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Data;
+using Privobex.Data;
+using Privobex.Serialization;
+
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    /// <summary>Increments the package download count.</summary>
+    public class NpmPackages_IncrementDownloadCount : WrappedStoredProcedure<ProGetDataFactory>
+    {
+        /// <summary>
+        /// Creates a new NpmPackages_IncrementDownloadCount instance.
+        /// </summary>
+        public NpmPackages_IncrementDownloadCount(int? Feed_Id, string Package_Name, string Version_Text)
+        {
+            this.AddParam("@Feed_Id", DbType.Int32, 0, ParameterDirection.Input, Feed_Id);
+            this.AddParam("@Package_Name", DbType.String, 200, ParameterDirection.Input, Package_Name);
+            this.AddParam("@Version_Text", DbType.AnsiString, 200, ParameterDirection.Input, Version_Text);
+        }
+
+        /// <summary>
+        /// Executes the stored procedure.
+        /// </summary>
+        public void Execute()
+        {
+            this.ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Data;
+using Privobex.Data;
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    public class Packages_IncrementDownloadCount : WrappedStoredProcedure<ProGetDataFactory> 
+    {
+        public Packages_IncrementDownloadCount(string Package_Id, string Version_Text)
+        {
+            this.AddParam("@Package_Id", DbType.String, 255, ParameterDirection.Input, Package_Id);
+            this.AddParam("@Version_Text", DbType.String, 50, ParameterDirection.Input, Version_Text);
+        }
+        public void Execute()
+        {
+            this.ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Data;
+using Privobex.Data;
+using Tables = Privobex.ProGet.Data.Tables;
+
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    /// <summary>
+    /// Represents the Projects_UpdateProjectPackageTargets stored procedure.
+    /// </summary>
+    public class Projects_UpdateProjectPackageTargets : Privobex.Data.WrappedStoredProcedure<Privobex.ProGet.Data.ProGetDataFactory>
+    {
+        /// <summary>
+        /// Initializes a new instance of the Projects_UpdateProjectPackageTargets class.
+        /// </summary>
+        public Projects_UpdateProjectPackageTargets(int? Project_Id, string Package_Id, string ProjectPackageTargets_Ssv)
+        {
+            this.AddParam("@Project_Id", DbType.Int32, 0, ParameterDirection.Input, Project_Id);
+            this.AddParam("@Package_Id", DbType.String, 255, ParameterDirection.Input, Package_Id);
+            this.AddParam("@ProjectPackageTargets_Ssv", DbType.String, -1, ParameterDirection.Input, ProjectPackageTargets_Ssv);
+        }
+                /// <summary>
+        /// Executes the stored procedure immediately.
+        /// </summary>
+        public void Execute()
+        {
+            this.ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Data;
+using Privobex.Data;
+namespace Privobex.ProGet.Data.StoredProcedures
+{
+    public class Security_IsAuthorizedForAnyTask : WrappedStoredProcedure<ProGetDataFactory> 
+    {
+        public Security_IsAuthorizedForAnyTask(string BuiltIn_Directory_Indicator, string User_Name, string GroupNames_Csv, string Authorized_Indicator)
+        {
+            this.AddParam("@BuiltIn_Directory_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.Input, BuiltIn_Directory_Indicator);
+            this.AddParam("@User_Name", DbType.String, 255, ParameterDirection.Input, User_Name);
+            this.AddParam("@GroupNames_Csv", DbType.String, -1, ParameterDirection.Input, GroupNames_Csv);
+            this.AddParam("@Authorized_Indicator", DbType.AnsiStringFixedLength, 1, ParameterDirection.InputOutput, Authorized_Indicator);
+        }
+        public string Authorized_Indicator
+        {
+            get { return this.GetParamVal<string>("@Authorized_Indicator"); }
+        }
+        public string Execute()
+        {
+            this.ExecuteNonQuery();
+            return this.Authorized_Indicator;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using Privobex.ProGet.OData.FilterExpressions;
+
+namespace Privobex.ProGet.OData
+{
+    internal static class FilterParser
+    {
+        private static readonly SimpleCache<string, Delegate> cachedExpressions = new SimpleCache<string, Delegate>();
+
+        public static IEnumerable<T> ApplyODataFilter<T>(this IEnumerable<T> source, string filter)
+        {
+            if (source == null)
+                throw new ArgumentNullException(nameof(source));
+
+            if (string.IsNullOrWhiteSpace(filter))
+                return source;
+
+            var filterFunction = (Func<T, bool>)cachedExpressions.GetOrAdd(
+                filter,
+                f => BuildFilterDelegate<T>(f)
+            );
+
+            return source.Where(filterFunction);
+        }
+
+        private static Delegate BuildFilterDelegate<T>(string filter)
+        {
+            var filterExpression = ExpressionBuilder.Parse(filter);
+            var parameter = Expression.Parameter(typeof(T));
+            var @operator = filterExpression.ConvertToExpression(parameter);
+            if (@operator.Type != typeof(bool))
+                @operator = Expression.Convert(@operator, typeof(bool));
+
+            return Expression.Lambda(@operator, parameter).Compile();
+        }
+    }
+}
