@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 
 using Privobex.Data;
-using Privobex.Diagnostics;
 
 namespace Privobex.ProGet.Data
 {

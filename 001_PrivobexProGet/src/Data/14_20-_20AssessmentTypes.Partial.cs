@@ -4,7 +4,6 @@ using System.Data;
 using System.Threading.Tasks;
 
 using Privobex.Data;
-using Privobex.Diagnostics;
 
 namespace Privobex.ProGet.Data
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Threading.Tasks;
 
 using Privobex.Data;
-using Privobex.Diagnostics;
 
 namespace Privobex.ProGet.Data
 {

@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 using System.Dynamic;
 using System.Linq;
 using System.Threading.Tasks;
-using Privobex.Data.TsqlBuiltins;
-using Tables=Privobex.ProGet.Data.DB.Tables;
-using Privobex.Diagnostics;
+using Tables=Privobex.ProGet.Data.Tables;
 namespace Privobex.ProGet.Data
 {
     public static partial class DB

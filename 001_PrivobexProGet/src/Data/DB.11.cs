@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using Privobex.Data;
 using System.Threading.Tasks;
-using Privobex.Data.Schemas;
-using Privobex.Data.Tables;
 namespace Privobex.ProGet.Data
 {
     public static partial class DB

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Privobex.Data;
-using Privobex.IO;
-using Privobex.Reflection;
 
 namespace Privobex.ProGet.Data
 {

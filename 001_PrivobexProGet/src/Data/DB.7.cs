@@ -12,36 +12,36 @@ namespace Privobex.ProGet.Data
                 global::Privobex.ProGet.Data.DB.Outputs.Connectors_GetCachedResponses result = new global::Privobex.ProGet.Data.DB.Outputs.Connectors_GetCachedResponses();
                 using (var q = await this.ExecuteAsync("Connectors_GetCachedResponses", parameters).ConfigureAwait(false))
                 {
-                    result.ConnectorResponses_Slim = await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.DB.Tables.ConnectorResponses_Slim>(q).ConfigureAwait(false);
+                    result.ConnectorResponses_Slim = await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.Tables.ConnectorResponses_Slim>(q).ConfigureAwait(false);
                     await q.Reader.NextResultAsync().ConfigureAwait(false);
-                    result.Connectors = await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.DB.Tables.Connectors>(q).ConfigureAwait(false);
+                    result.Connectors = await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.Tables.Connectors>(q).ConfigureAwait(false);
                     await q.Reader.NextResultAsync().ConfigureAwait(false);
                 }
                 return result;
             }
 
-            public global::Privobex.ProGet.Data.DB.Tables.Connectors Connectors_GetConnector(global::System.Nullable<int> Connector_Id)
+            public global::Privobex.ProGet.Data.Tables.Connectors Connectors_GetConnector(global::System.Nullable<int> Connector_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Connector_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Connector_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Connectors>("Connectors_GetConnector", parameters).FirstOrDefault();
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Connectors>("Connectors_GetConnector", parameters).FirstOrDefault();
             }
 
-            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.DB.Tables.Connectors> Connectors_GetConnectorAsync(global::System.Nullable<int> Connector_Id)
+            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.Tables.Connectors> Connectors_GetConnectorAsync(global::System.Nullable<int> Connector_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Connector_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Connector_Id) };
-                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Connectors>("Connectors_GetConnector", parameters).ConfigureAwait(false)).FirstOrDefault();
+                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Connectors>("Connectors_GetConnector", parameters).ConfigureAwait(false)).FirstOrDefault();
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.Connectors> Connectors_GetConnectors(global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null)
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.Connectors> Connectors_GetConnectors(global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Connectors>("Connectors_GetConnectors", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Connectors>("Connectors_GetConnectors", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.Connectors>> Connectors_GetConnectorsAsync(global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null)
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.Connectors>> Connectors_GetConnectorsAsync(global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Connectors>("Connectors_GetConnectors", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Connectors>("Connectors_GetConnectors", parameters);
             }
 
             public void Connectors_SetStatus(
@@ -135,58 +135,58 @@ namespace Privobex.ProGet.Data
                 return this.ExecuteScalarAsync<global::System.Nullable<int>>("Credentials_CreateOrUpdateCredential", parameters, 4);
             }
 
-            public global::Privobex.ProGet.Data.DB.Tables.Credentials Credentials_DeleteCredential(global::System.Nullable<int> Credential_Id)
+            public global::Privobex.ProGet.Data.Tables.Credentials Credentials_DeleteCredential(global::System.Nullable<int> Credential_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Credential_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Credential_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_DeleteCredential", parameters).FirstOrDefault();
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_DeleteCredential", parameters).FirstOrDefault();
             }
 
-            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.DB.Tables.Credentials> Credentials_DeleteCredentialAsync(global::System.Nullable<int> Credential_Id)
+            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.Tables.Credentials> Credentials_DeleteCredentialAsync(global::System.Nullable<int> Credential_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Credential_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Credential_Id) };
-                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_DeleteCredential", parameters).ConfigureAwait(false)).FirstOrDefault();
+                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_DeleteCredential", parameters).ConfigureAwait(false)).FirstOrDefault();
             }
 
-            public global::Privobex.ProGet.Data.DB.Tables.Credentials Credentials_GetCredential(global::System.Nullable<int> Credential_Id)
+            public global::Privobex.ProGet.Data.Tables.Credentials Credentials_GetCredential(global::System.Nullable<int> Credential_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Credential_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Credential_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredential", parameters).FirstOrDefault();
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredential", parameters).FirstOrDefault();
             }
 
-            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.DB.Tables.Credentials> Credentials_GetCredentialAsync(global::System.Nullable<int> Credential_Id)
+            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.Tables.Credentials> Credentials_GetCredentialAsync(global::System.Nullable<int> Credential_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Credential_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Credential_Id) };
-                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredential", parameters).ConfigureAwait(false)).FirstOrDefault();
+                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredential", parameters).ConfigureAwait(false)).FirstOrDefault();
             }
 
-            public global::Privobex.ProGet.Data.DB.Tables.Credentials Credentials_GetCredentialByName(
+            public global::Privobex.ProGet.Data.Tables.Credentials Credentials_GetCredentialByName(
                 global::System.String CredentialType_Name,
                 global::System.String Credential_Name
             )
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@CredentialType_Name", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, CredentialType_Name), new global::Privobex.Data.GenericDbParameter("@Credential_Name", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, Credential_Name) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredentialByName", parameters).FirstOrDefault();
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredentialByName", parameters).FirstOrDefault();
             }
 
-            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.DB.Tables.Credentials> Credentials_GetCredentialByNameAsync(
+            public async global::System.Threading.Tasks.Task<global::Privobex.ProGet.Data.Tables.Credentials> Credentials_GetCredentialByNameAsync(
                 global::System.String CredentialType_Name,
                 global::System.String Credential_Name
             )
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@CredentialType_Name", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, CredentialType_Name), new global::Privobex.Data.GenericDbParameter("@Credential_Name", global::System.Data.DbType.String, 50, global::System.Data.ParameterDirection.Input, Credential_Name) };
-                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredentialByName", parameters).ConfigureAwait(false)).FirstOrDefault();
+                return (await this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredentialByName", parameters).ConfigureAwait(false)).FirstOrDefault();
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.Credentials> Credentials_GetCredentials()
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.Credentials> Credentials_GetCredentials()
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = {  };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredentials", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredentials", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.Credentials>> Credentials_GetCredentialsAsync()
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.Credentials>> Credentials_GetCredentialsAsync()
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = {  };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.Credentials>("Credentials_GetCredentials", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.Credentials>("Credentials_GetCredentials", parameters);
             }
 
             public global::Privobex.ProGet.Data.DB.Outputs.Dashboards_GetDashboardInfo Dashboards_GetDashboardInfo(
@@ -198,9 +198,9 @@ namespace Privobex.ProGet.Data
                 global::Privobex.ProGet.Data.DB.Outputs.Dashboards_GetDashboardInfo result = new global::Privobex.ProGet.Data.DB.Outputs.Dashboards_GetDashboardInfo();
                 using (var q = this.Execute("Dashboards_GetDashboardInfo", parameters))
                 {
-                    result.DashboardPackages_Latest = global::Privobex.Data.StrongDataReader.Read<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Latest>(q).ToList();
+                    result.DashboardPackages_Latest = global::Privobex.Data.StrongDataReader.Read<global::Privobex.ProGet.Data.Tables.DashboardPackages_Latest>(q).ToList();
                     q.Reader.NextResult();
-                    result.DashboardFeeds = global::Privobex.Data.StrongDataReader.Read<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds>(q).ToList();
+                    result.DashboardFeeds = global::Privobex.Data.StrongDataReader.Read<global::Privobex.ProGet.Data.Tables.DashboardFeeds>(q).ToList();
                     q.Reader.NextResult();
                 }
                 return result;
@@ -215,36 +215,36 @@ namespace Privobex.ProGet.Data
                 global::Privobex.ProGet.Data.DB.Outputs.Dashboards_GetDashboardInfo result = new global::Privobex.ProGet.Data.DB.Outputs.Dashboards_GetDashboardInfo();
                 using (var q = await this.ExecuteAsync("Dashboards_GetDashboardInfo", parameters).ConfigureAwait(false))
                 {
-                    result.DashboardPackages_Latest = (await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Latest>(q).ConfigureAwait(false)).ToList();
+                    result.DashboardPackages_Latest = (await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.Tables.DashboardPackages_Latest>(q).ConfigureAwait(false)).ToList();
                     await q.Reader.NextResultAsync().ConfigureAwait(false);
-                    result.DashboardFeeds = (await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds>(q).ConfigureAwait(false)).ToList();
+                    result.DashboardFeeds = (await global::Privobex.Data.StrongDataReader.ReadAllAsync<global::Privobex.ProGet.Data.Tables.DashboardFeeds>(q).ConfigureAwait(false)).ToList();
                     await q.Reader.NextResultAsync().ConfigureAwait(false);
                 }
                 return result;
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds_VulnerabilityAssessments> Dashboards_GetFeedVulnerabilityAssessments(global::System.Nullable<int> Feed_Id)
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.DashboardFeeds_VulnerabilityAssessments> Dashboards_GetFeedVulnerabilityAssessments(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds_VulnerabilityAssessments>("Dashboards_GetFeedVulnerabilityAssessments", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.DashboardFeeds_VulnerabilityAssessments>("Dashboards_GetFeedVulnerabilityAssessments", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds_VulnerabilityAssessments>> Dashboards_GetFeedVulnerabilityAssessmentsAsync(global::System.Nullable<int> Feed_Id)
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.DashboardFeeds_VulnerabilityAssessments>> Dashboards_GetFeedVulnerabilityAssessmentsAsync(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.DashboardFeeds_VulnerabilityAssessments>("Dashboards_GetFeedVulnerabilityAssessments", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.DashboardFeeds_VulnerabilityAssessments>("Dashboards_GetFeedVulnerabilityAssessments", parameters);
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Largest> Dashboards_GetLargestPackages(global::System.Nullable<int> Feed_Id)
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.DashboardPackages_Largest> Dashboards_GetLargestPackages(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Largest>("Dashboards_GetLargestPackages", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.DashboardPackages_Largest>("Dashboards_GetLargestPackages", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Largest>> Dashboards_GetLargestPackagesAsync(global::System.Nullable<int> Feed_Id)
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.DashboardPackages_Largest>> Dashboards_GetLargestPackagesAsync(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.DashboardPackages_Largest>("Dashboards_GetLargestPackages", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.DashboardPackages_Largest>("Dashboards_GetLargestPackages", parameters);
             }
 
             public void DockerBlobs_CompleteUpload(
@@ -303,34 +303,34 @@ namespace Privobex.ProGet.Data
                 return this.ExecuteNonQueryAsync("DockerBlobs_DeleteBlob", parameters);
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.DockerBlobs> DockerBlobs_GetBlobs(global::System.Nullable<int> Feed_Id)
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.DockerBlobs> DockerBlobs_GetBlobs(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.DockerBlobs>("DockerBlobs_GetBlobs", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.DockerBlobs>("DockerBlobs_GetBlobs", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.DockerBlobs>> DockerBlobs_GetBlobsAsync(global::System.Nullable<int> Feed_Id)
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.DockerBlobs>> DockerBlobs_GetBlobsAsync(global::System.Nullable<int> Feed_Id)
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id) };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.DockerBlobs>("DockerBlobs_GetBlobs", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.DockerBlobs>("DockerBlobs_GetBlobs", parameters);
             }
 
-            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.DB.Tables.DockerBlobUploads> DockerBlobs_GetUploads(
+            public global::System.Collections.Generic.IEnumerable<global::Privobex.ProGet.Data.Tables.DockerBlobUploads> DockerBlobs_GetUploads(
                 global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null,
                 global::System.String Upload_Id = (global::System.String)null
             )
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id), new global::Privobex.Data.GenericDbParameter("@Upload_Id", global::System.Data.DbType.AnsiString, 50, global::System.Data.ParameterDirection.Input, Upload_Id) };
-                return this.EnumerateTable<global::Privobex.ProGet.Data.DB.Tables.DockerBlobUploads>("DockerBlobs_GetUploads", parameters);
+                return this.EnumerateTable<global::Privobex.ProGet.Data.Tables.DockerBlobUploads>("DockerBlobs_GetUploads", parameters);
             }
 
-            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.DB.Tables.DockerBlobUploads>> DockerBlobs_GetUploadsAsync(
+            public global::System.Threading.Tasks.Task<global::System.Collections.Generic.IList<global::Privobex.ProGet.Data.Tables.DockerBlobUploads>> DockerBlobs_GetUploadsAsync(
                 global::System.Nullable<int> Feed_Id = (global::System.Nullable<int>)null,
                 global::System.String Upload_Id = (global::System.String)null
             )
             {
                 global::Privobex.Data.GenericDbParameter[] parameters = { new global::Privobex.Data.GenericDbParameter("@Feed_Id", global::System.Data.DbType.Int32, 0, global::System.Data.ParameterDirection.Input, Feed_Id), new global::Privobex.Data.GenericDbParameter("@Upload_Id", global::System.Data.DbType.AnsiString, 50, global::System.Data.ParameterDirection.Input, Upload_Id) };
-                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.DB.Tables.DockerBlobUploads>("DockerBlobs_GetUploads", parameters);
+                return this.ExecuteTableAsync<global::Privobex.ProGet.Data.Tables.DockerBlobUploads>("DockerBlobs_GetUploads", parameters);
             }
 
             public void DockerBlobs_RecordChunkUpload(

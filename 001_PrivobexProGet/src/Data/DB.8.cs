@@ -409,20 +409,20 @@ namespace Privobex.ProGet.Data
                 return this.ExecuteNonQueryAsync("Events_RaiseEvent", procedureParameters);
             }
             
-            public IEnumerable<EventTypes> EventTypes_GetEventTypes()
+            public IEnumerable<Tables.EventTypes> EventTypes_GetEventTypes()
             {
                 var procedureParameters = new GenericDbParameter[]
                 {
                 };
-                return this.EnumerateTable<EventTypes>("EventTypes_GetEventTypes", procedureParameters);
+                return this.EnumerateTable<Tables.EventTypes>("EventTypes_GetEventTypes", procedureParameters);
             }
 
-            public Task<IList<EventTypes>> EventTypes_GetEventTypesAsync()
+            public Task<IList<Tables.EventTypes>> EventTypes_GetEventTypesAsync()
             {
                 var procedureParameters = new GenericDbParameter[]
                 {
                 };
-                return this.ExecuteTableAsync<EventTypes>("EventTypes_GetEventTypes", procedureParameters);
+                return this.ExecuteTableAsync<Tables.EventTypes>("EventTypes_GetEventTypes", procedureParameters);
             }
             
             public void Executions_AddLogMessage(

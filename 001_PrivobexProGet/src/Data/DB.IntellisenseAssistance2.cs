@@ -7,21 +7,6 @@ namespace Privobex.ProGet.Data
 	{
         public sealed partial class Context : ProGetDatabaseContext
         {
-			public async System.Threading.Tasks.Task<DB.Outputs.Dashboards_GetDashboardInfo> Dashboards_GetDashboardInfoAsync(int? Packages_Count, Privobex.Data.YNIndicator? IncludeInactive_Indicator)
-			{
-				GenericDbParameter[] @params = new GenericDbParameter[]
-				{
-					new GenericDbParameter("@Packages_Count", System.Data.DbType.Int32, 0, System.Data.ParameterDirection.Input, Packages_Count),
-					new GenericDbParameter("@IncludeInactive_Indicator", System.Data.DbType.String, 22, System.Data.ParameterDirection.Input, IncludeInactive_Indicator?.ToString())
-				};
-				var outputs = new DB.Outputs.Dashboards_GetDashboardInfo();
-				using var reader = await this.ExecuteAsync("Dashboards_GetDashboardInfo", @params).ConfigureAwait(false);
-					outputs.DashboardPackages_Latest = await reader.ReadAllAsync<DashboardPackages_Latest>().ConfigureAwait(false);
-				await reader.Reader.NextResultAsync().ConfigureAwait(false);
-					outputs.DashboardFeeds = await reader.ReadAllAsync<DashboardFeeds>().ConfigureAwait(false);
-				await reader.Reader.NextResultAsync().ConfigureAwait(false);
-				return outputs;
-}
         }	
 		
 		public static partial class Outputs

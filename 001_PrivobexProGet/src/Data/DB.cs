@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Privobex.Data;
-using Privobex.Diagnostics;
 
 namespace Privobex.ProGet.Data
 {

@@ -1,6 +1,5 @@
 using System;
 using Privobex.Data;
-using Privobex.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

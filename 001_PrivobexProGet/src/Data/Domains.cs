@@ -3,7 +3,7 @@ using Privobex.Data;
 
 namespace Privobex.ProGet.Data
 {
-	public static partial class Domains
+	namespace Domains
 	{
         #region Common
 

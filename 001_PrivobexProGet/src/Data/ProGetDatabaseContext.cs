@@ -6,7 +6,7 @@ using Privobex.Postgres;
 
 namespace Privobex.ProGet.Data
 {
-	[CompilerServices.Undisclosed]
+	[Undisclosed]
 	public class ProGetDatabaseContext : DatabaseContext
 	{
 		private sealed class WrappedSqlContext : SqlServerDatabaseContext, IWrappedContext
@@ -32,7 +32,7 @@ namespace Privobex.ProGet.Data
 				return this.CreateCommand(storedProcName, parameters);
 			}
 		}
-		private sealed class WrappedPostgresContext : PostgresDatabaseContext, IWrappedContext
+		private sealed class WrappedPostgresContext : Privobex.Postgres.PostgresDatabaseContext, IWrappedContext
 		{
 			public WrappedPostgresContext(string userName) :base()
 			{
