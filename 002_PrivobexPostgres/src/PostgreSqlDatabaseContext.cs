@@ -14,6 +14,12 @@ namespace Privobex.Postgres
 {
     public class PostgresDatabaseContext : DatabaseContext
     {
+        static PostgresDatabaseContext()
+        {
+            // Npgsql 6 sends DbType.DateTime as timestamptz and accepts only UTC values; callers pass times of any kind for timestamp arguments.
+            AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        }
+
         public PostgresDatabaseContext()
         {
         }
