@@ -9,6 +9,7 @@
 -- A call that fills an Outputs.* class: RETURNS SETOF refcursor, one cursor per result set in the order read.
 -- Result columns are named exactly like the Tables.* properties; Y/N indicators are char(1).
 -- DbType.DateTime arrives as timestamp (without time zone; 002 turns on Npgsql's legacy timestamp behaviour).
+-- DbType.Xml arrives as xml (declare such arguments xml: there is no implicit cast to text); Int32 as integer, Int64 as bigint.
 
 CREATE TABLE "Configuration" (
 	"Key_Name" varchar(200) NOT NULL,
