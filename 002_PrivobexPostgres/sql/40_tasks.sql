@@ -145,7 +145,7 @@ CREATE TABLE "VulnerabilityComments" (
 
 -- LogMessages
 
-CREATE FUNCTION "LogMessages_AddMessage"("@Message_Text" text, "@Category_Name" varchar, "@Message_Level" integer, "@Details_Bytes" bytea DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LogMessages_AddMessage"("@Message_Text" text DEFAULT NULL, "@Category_Name" varchar DEFAULT NULL, "@Message_Level" integer DEFAULT NULL, "@Details_Bytes" bytea DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "LogMessages" ("Logged_Date", "Message_Text", "Category_Name", "Message_Level", "Details_Bytes", "Feed_Id", "Connector_Id")
@@ -167,7 +167,7 @@ BEGIN
 	RETURN QUERY SELECT DISTINCT "Category_Name" FROM "LogMessages" WHERE "Category_Name" IS NOT NULL ORDER BY 1;
 END $$;
 
-CREATE FUNCTION "LogMessages_GetMessages"("@Row_Count" integer, "@IncludeReadMessages_Indicator" char(1) DEFAULT NULL, "@Category_Name" varchar DEFAULT NULL, "@Message_Level" integer DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LogMessages_GetMessages"("@Row_Count" integer DEFAULT NULL, "@IncludeReadMessages_Indicator" char(1) DEFAULT NULL, "@Category_Name" varchar DEFAULT NULL, "@Message_Level" integer DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS TABLE ("LogMessage_Id" integer, "Read_Indicator" char(1), "Logged_Date" timestamp, "Message_Text" text, "Category_Name" varchar, "Message_Level" integer, "Details_Bytes" bytea,
 	"Feed_Id" integer, "Feed_Name" varchar, "FeedType_Name" varchar, "Connector_Id" integer, "Connector_Name" varchar, "Connector_Url" varchar, "ConnectorType_Name" varchar)
 LANGUAGE plpgsql AS $$
@@ -188,7 +188,7 @@ BEGIN
 	 LIMIT "@Row_Count";
 END $$;
 
-CREATE FUNCTION "LogMessages_GetMessage"("@LogMessage_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LogMessages_GetMessage"("@LogMessage_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS TABLE ("LogMessage_Id" integer, "Read_Indicator" char(1), "Logged_Date" timestamp, "Message_Text" text, "Category_Name" varchar, "Message_Level" integer, "Details_Bytes" bytea,
 	"Feed_Id" integer, "Feed_Name" varchar, "FeedType_Name" varchar, "Connector_Id" integer, "Connector_Name" varchar, "Connector_Url" varchar, "ConnectorType_Name" varchar)
 LANGUAGE plpgsql AS $$
@@ -203,7 +203,7 @@ BEGIN
 	 WHERE m."LogMessage_Id" = "@LogMessage_Id";
 END $$;
 
-CREATE FUNCTION "LogMessages_SetReadIndicator"("@LogMessage_Id" integer, "@Read_Indicator" char(1), session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LogMessages_SetReadIndicator"("@LogMessage_Id" integer DEFAULT NULL, "@Read_Indicator" char(1) DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE "LogMessages" SET "Read_Indicator" = "@Read_Indicator" WHERE "LogMessage_Id" = "@LogMessage_Id";
@@ -211,7 +211,7 @@ END $$;
 
 -- Executions and scheduled tasks
 
-CREATE FUNCTION "Executions_AddLogMessage"("@Execution_Id" integer, "@LogMessage_Level" integer, "@LogMessage_Text" bytea, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_AddLogMessage"("@Execution_Id" integer DEFAULT NULL, "@LogMessage_Level" integer DEFAULT NULL, "@LogMessage_Text" bytea DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "ExecutionLogEntries" ("Execution_Id", "LogMessage_Sequence", "LogMessage_Level", "LogMessage_Text")
@@ -222,13 +222,13 @@ BEGIN
 	 WHERE "Execution_Id" = "@Execution_Id";
 END $$;
 
-CREATE FUNCTION "Executions_DeleteExecution"("@Execution_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_DeleteExecution"("@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "Executions" WHERE "Execution_Id" = "@Execution_Id";
 END $$;
 
-CREATE FUNCTION "Executions_EndExecution"("@Execution_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_EndExecution"("@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE "Executions" SET "EndedOn_Date" = now() AT TIME ZONE 'UTC' WHERE "Execution_Id" = "@Execution_Id";
@@ -239,11 +239,11 @@ RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE "Executions"
 	   SET "EndedOn_Date" = now() AT TIME ZONE 'UTC',
-	       "HighestLogMessage_Level" = GREATEST("HighestLogMessage_Level", 30)
+	       "HighestLogMessage_Level" = GREATEST("HighestLogMessage_Level", 3)
 	 WHERE "EndedOn_Date" IS NULL;
 END $$;
 
-CREATE FUNCTION "Executions_GetExecution"("@Execution_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_GetExecution"("@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE
 	executions refcursor;
@@ -255,7 +255,7 @@ BEGIN
 	RETURN NEXT entries;
 END $$;
 
-CREATE FUNCTION "Executions_StartFeedSyncExecution"("@Feed_Id" integer, "@SyncTarget_Url" varchar, INOUT "@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_StartFeedSyncExecution"("@Feed_Id" integer DEFAULT NULL, "@SyncTarget_Url" varchar DEFAULT NULL, INOUT "@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "Executions" ("StartedOn_Date", "InitiatedBy_User")
@@ -266,7 +266,7 @@ BEGIN
 	VALUES ("@Execution_Id", "@Feed_Id", "@SyncTarget_Url");
 END $$;
 
-CREATE FUNCTION "Executions_GetFeedSyncExecutions"("@Feed_Id" integer, "@Max_Results" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Executions_GetFeedSyncExecutions"("@Feed_Id" integer DEFAULT NULL, "@Max_Results" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF "Executions" LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
@@ -276,7 +276,7 @@ BEGIN
 	 LIMIT "@Max_Results";
 END $$;
 
-CREATE FUNCTION "ScheduledTasks_CreateScheduledTask"("@ScheduledTaskType_Code" varchar, "@Frequency_Hours" integer, "@StartTimeOfDay_Minutes" integer, "@EndTimeOfDay_Minutes" integer, "@Active_Indicator" char(1), "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, INOUT "@ScheduledTask_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "ScheduledTasks_CreateScheduledTask"("@ScheduledTaskType_Code" varchar DEFAULT NULL, "@Frequency_Hours" integer DEFAULT NULL, "@StartTimeOfDay_Minutes" integer DEFAULT NULL, "@EndTimeOfDay_Minutes" integer DEFAULT NULL, "@Active_Indicator" char(1) DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Connector_Id" integer DEFAULT NULL, INOUT "@ScheduledTask_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "ScheduledTasks" ("ScheduledTaskType_Code", "Feed_Id", "Frequency_Hours", "StartTimeOfDay_Minutes", "EndTimeOfDay_Minutes", "Active_Indicator", "Connector_Id")
@@ -284,7 +284,7 @@ BEGIN
 	RETURNING "ScheduledTask_Id" INTO "@ScheduledTask_Id";
 END $$;
 
-CREATE FUNCTION "ScheduledTasks_UpdateScheduledTask"("@ScheduledTask_Id" integer, "@Frequency_Hours" integer, "@StartTimeOfDay_Minutes" integer, "@EndTimeOfDay_Minutes" integer, "@Active_Indicator" char(1), "@RunImmediately_Indicator" char(1), session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "ScheduledTasks_UpdateScheduledTask"("@ScheduledTask_Id" integer DEFAULT NULL, "@Frequency_Hours" integer DEFAULT NULL, "@StartTimeOfDay_Minutes" integer DEFAULT NULL, "@EndTimeOfDay_Minutes" integer DEFAULT NULL, "@Active_Indicator" char(1) DEFAULT NULL, "@RunImmediately_Indicator" char(1) DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE "ScheduledTasks"
@@ -296,7 +296,7 @@ BEGIN
 	 WHERE "ScheduledTask_Id" = "@ScheduledTask_Id";
 END $$;
 
-CREATE FUNCTION "ScheduledTasks_StartExecution"("@ScheduledTask_Id" integer, "@InitiatedBy_User" varchar, INOUT "@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "ScheduledTasks_StartExecution"("@ScheduledTask_Id" integer DEFAULT NULL, "@InitiatedBy_User" varchar DEFAULT NULL, INOUT "@Execution_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "Executions" ("StartedOn_Date", "InitiatedBy_User")
@@ -308,7 +308,7 @@ BEGIN
 	UPDATE "ScheduledTasks" SET "RunImmediately_User" = NULL WHERE "ScheduledTask_Id" = "@ScheduledTask_Id";
 END $$;
 
-CREATE FUNCTION "ScheduledTasks_GetExecutions"("@ScheduledTask_Id" integer, "@Max_Results" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "ScheduledTasks_GetExecutions"("@ScheduledTask_Id" integer DEFAULT NULL, "@Max_Results" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF "Executions" LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
@@ -347,7 +347,7 @@ END $$;
 
 -- Events
 
-CREATE FUNCTION "Events_RaiseEvent"("@Event_Code" char(6), "@Feed_Id" integer DEFAULT NULL, "@Detail1_Name" varchar DEFAULT NULL, "@Detail1_Value" text DEFAULT NULL, "@Detail2_Name" varchar DEFAULT NULL, "@Detail2_Value" text DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Events_RaiseEvent"("@Event_Code" char(6) DEFAULT NULL, "@Feed_Id" integer DEFAULT NULL, "@Detail1_Name" varchar DEFAULT NULL, "@Detail1_Value" text DEFAULT NULL, "@Detail2_Name" varchar DEFAULT NULL, "@Detail2_Value" text DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "EventOccurrences" ("Event_Code", "User_Name", "Occurrence_Date", "Feed_Id", "Details_Xml")
@@ -357,7 +357,7 @@ BEGIN
 			CASE WHEN "@Detail2_Name" IS NOT NULL THEN xmlelement(name "Detail", xmlattributes("@Detail2_Name" AS "Name", "@Detail2_Value" AS "Value")) END)::text);
 END $$;
 
-CREATE FUNCTION "EventOccurrences_GetOccurrence"("@EventOccurrence_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "EventOccurrences_GetOccurrence"("@EventOccurrence_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF "EventOccurrences" LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY SELECT * FROM "EventOccurrences" WHERE "EventOccurrence_Id" = "@EventOccurrence_Id";
@@ -390,7 +390,7 @@ END $$;
 
 -- Licenses
 
-CREATE FUNCTION "Licenses_UpdateLicense"("@External_Id" varchar, "@Title_Text" varchar, "@LicenseUrls_Csv" text, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Licenses_UpdateLicense"("@External_Id" varchar DEFAULT NULL, "@Title_Text" varchar DEFAULT NULL, "@LicenseUrls_Csv" text DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
 	id integer;
@@ -401,14 +401,14 @@ BEGIN
 	SELECT DISTINCT id, trim(u) FROM unnest(string_to_array("@LicenseUrls_Csv", ',')) u WHERE id IS NOT NULL AND trim(u) <> '';
 END $$;
 
-CREATE FUNCTION "Licenses_ImportLicense"("@External_Id" varchar, "@Title_Text" varchar, "@LicenseUrls_Csv" text, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Licenses_ImportLicense"("@External_Id" varchar DEFAULT NULL, "@Title_Text" varchar DEFAULT NULL, "@LicenseUrls_Csv" text DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	INSERT INTO "Licenses" ("External_Id", "Title_Text") VALUES ("@External_Id", "@Title_Text") ON CONFLICT ("External_Id") DO NOTHING;
 	PERFORM "Licenses_UpdateLicense"("@External_Id", "@Title_Text", "@LicenseUrls_Csv");
 END $$;
 
-CREATE FUNCTION "Licenses_DeleteLicense"("@License_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Licenses_DeleteLicense"("@License_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "Licenses" WHERE "License_Id" = "@License_Id";
@@ -426,7 +426,7 @@ BEGIN
 	RETURN NEXT urls;
 END $$;
 
-CREATE FUNCTION "LicenseRules_CreateOrUpdateLicenseRule"("@Feed_Id" integer, "@License_Id" integer, "@Allow_Indicator" char(1), INOUT "@LicenseRule_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LicenseRules_CreateOrUpdateLicenseRule"("@Feed_Id" integer DEFAULT NULL, "@License_Id" integer DEFAULT NULL, "@Allow_Indicator" char(1) DEFAULT NULL, INOUT "@LicenseRule_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	IF "@LicenseRule_Id" IS NULL THEN
@@ -438,7 +438,7 @@ BEGIN
 	END IF;
 END $$;
 
-CREATE FUNCTION "LicenseRules_DeleteLicenseRule"("@LicenseRule_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LicenseRules_DeleteLicenseRule"("@LicenseRule_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "LicenseRules" WHERE "LicenseRule_Id" = "@LicenseRule_Id";
@@ -460,7 +460,7 @@ BEGIN
 	 ORDER BY r."LicenseRule_Id";
 END $$;
 
-CREATE FUNCTION "LicenseRules_GetMatchingRule"("@Feed_Id" integer, "@Match_Term" varchar, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "LicenseRules_GetMatchingRule"("@Feed_Id" integer DEFAULT NULL, "@Match_Term" varchar DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE
 	rules refcursor;
@@ -481,7 +481,7 @@ END $$;
 
 -- Assessment types and vulnerabilities
 
-CREATE FUNCTION "AssessmentTypes_CreateOrUpdateAssessmentType"("@AssessmentType_Name" varchar, "@BlockDownload_Indicator" char(1), "@Expiration_Days" integer, "@Severity_Code" char(1), "@Custom_Color" integer, INOUT "@AssessmentType_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "AssessmentTypes_CreateOrUpdateAssessmentType"("@AssessmentType_Name" varchar DEFAULT NULL, "@BlockDownload_Indicator" char(1) DEFAULT NULL, "@Expiration_Days" integer DEFAULT NULL, "@Severity_Code" char(1) DEFAULT NULL, "@Custom_Color" integer DEFAULT NULL, INOUT "@AssessmentType_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	IF "@AssessmentType_Id" IS NULL THEN
@@ -496,7 +496,7 @@ BEGIN
 	END IF;
 END $$;
 
-CREATE FUNCTION "AssessmentTypes_DeleteAssessmentType"("@AssessmentType_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "AssessmentTypes_DeleteAssessmentType"("@AssessmentType_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "AssessmentTypes" WHERE "AssessmentType_Id" = "@AssessmentType_Id";
@@ -508,7 +508,7 @@ BEGIN
 	RETURN QUERY SELECT * FROM "AssessmentTypes" ORDER BY "AssessmentType_Name";
 END $$;
 
-CREATE FUNCTION "VulnerabilitySources_CreateOrUpdateVulnerabilitySource"("@VulnerabilitySource_Name" varchar, "@Configuration_Xml" xml, INOUT "@VulnerabilitySource_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "VulnerabilitySources_CreateOrUpdateVulnerabilitySource"("@VulnerabilitySource_Name" varchar DEFAULT NULL, "@Configuration_Xml" xml DEFAULT NULL, INOUT "@VulnerabilitySource_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	IF "@VulnerabilitySource_Id" IS NULL THEN
@@ -520,7 +520,7 @@ BEGIN
 	END IF;
 END $$;
 
-CREATE FUNCTION "VulnerabilitySources_DeleteVulnerabilitySource"("@VulnerabilitySource_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "VulnerabilitySources_DeleteVulnerabilitySource"("@VulnerabilitySource_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "FeedVulnerabilitySources" WHERE "VulnerabilitySource_Id" = "@VulnerabilitySource_Id";
@@ -533,7 +533,7 @@ BEGIN
 	RETURN QUERY SELECT * FROM "VulnerabilitySources" ORDER BY "VulnerabilitySource_Name";
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_CreateOrUpdateVulnerability"("@FeedType_Name" varchar, "@External_Id" varchar, "@Package_Name" varchar, "@Package_Versions" varchar, "@Title_Text" varchar, "@Description_Text" text, "@VulnerabilitySource_Id" integer, INOUT "@Vulnerability_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_CreateOrUpdateVulnerability"("@FeedType_Name" varchar DEFAULT NULL, "@External_Id" varchar DEFAULT NULL, "@Package_Name" varchar DEFAULT NULL, "@Package_Versions" varchar DEFAULT NULL, "@Title_Text" varchar DEFAULT NULL, "@Description_Text" text DEFAULT NULL, "@VulnerabilitySource_Id" integer DEFAULT NULL, INOUT "@Vulnerability_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	IF "@Vulnerability_Id" IS NULL THEN
@@ -548,20 +548,20 @@ BEGIN
 	END IF;
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_UpdateExternalVulnerability"("@FeedType_Name" varchar, "@External_Id" varchar, "@Package_Name" varchar, "@Package_Versions" varchar, "@Title_Text" varchar, "@Description_Text" text, "@VulnerabilitySource_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_UpdateExternalVulnerability"("@FeedType_Name" varchar DEFAULT NULL, "@External_Id" varchar DEFAULT NULL, "@Package_Name" varchar DEFAULT NULL, "@Package_Versions" varchar DEFAULT NULL, "@Title_Text" varchar DEFAULT NULL, "@Description_Text" text DEFAULT NULL, "@VulnerabilitySource_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	PERFORM "Vulnerabilities_CreateOrUpdateVulnerability"("@FeedType_Name", "@External_Id", "@Package_Name", "@Package_Versions", "@Title_Text", "@Description_Text", "@VulnerabilitySource_Id",
 		(SELECT "Vulnerability_Id" FROM "Vulnerabilities" WHERE "VulnerabilitySource_Id" = "@VulnerabilitySource_Id" AND "External_Id" = "@External_Id"));
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_DeleteVulnerability"("@Vulnerability_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_DeleteVulnerability"("@Vulnerability_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "Vulnerabilities" WHERE "Vulnerability_Id" = "@Vulnerability_Id";
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_CreateAssessment"("@Vulnerability_Id" integer, "@AssessmentType_Id" integer, "@Assessment_Date" timestamp, "@AssessedBy_User_Name" varchar, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_CreateAssessment"("@Vulnerability_Id" integer DEFAULT NULL, "@AssessmentType_Id" integer DEFAULT NULL, "@Assessment_Date" timestamp DEFAULT NULL, "@AssessedBy_User_Name" varchar DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	UPDATE "Vulnerabilities"
@@ -569,7 +569,7 @@ BEGIN
 	 WHERE "Vulnerability_Id" = "@Vulnerability_Id";
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_CreateOrUpdateComment"("@Vulnerability_Id" integer, "@Comment_Text" text, "@CommentedBy_User_Name" varchar, "@CommentedOn_Date" timestamp, INOUT "@VulnerabilityComment_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_CreateOrUpdateComment"("@Vulnerability_Id" integer DEFAULT NULL, "@Comment_Text" text DEFAULT NULL, "@CommentedBy_User_Name" varchar DEFAULT NULL, "@CommentedOn_Date" timestamp DEFAULT NULL, INOUT "@VulnerabilityComment_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 LANGUAGE plpgsql AS $$
 BEGIN
 	IF "@VulnerabilityComment_Id" IS NULL THEN
@@ -583,7 +583,7 @@ BEGIN
 	END IF;
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_DeleteComment"("@VulnerabilityComment_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_DeleteComment"("@VulnerabilityComment_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
 	DELETE FROM "VulnerabilityComments" WHERE "VulnerabilityComment_Id" = "@VulnerabilityComment_Id";
@@ -608,7 +608,7 @@ BEGIN
 	 LIMIT "@Max_Count";
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_GetVulnerabilitiesForPackage"("@Feed_Id" integer, "@Package_Name" varchar, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_GetVulnerabilitiesForPackage"("@Feed_Id" integer DEFAULT NULL, "@Package_Name" varchar DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF "Vulnerabilities_Extended" LANGUAGE plpgsql AS $$
 BEGIN
 	RETURN QUERY
@@ -619,7 +619,7 @@ BEGIN
 	 ORDER BY v."Vulnerability_Id";
 END $$;
 
-CREATE FUNCTION "Vulnerabilities_GetVulnerability"("@Vulnerability_Id" integer, session_user_name varchar DEFAULT NULL)
+CREATE FUNCTION "Vulnerabilities_GetVulnerability"("@Vulnerability_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
 RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
 DECLARE
 	vulnerabilities refcursor;
