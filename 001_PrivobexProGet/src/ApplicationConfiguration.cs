@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using Privobex.Data;
 using Privobex.ProGet.Data;
+using Privobex.ProGet.Extensibility;
 using Privobex.Serialization;
 
 namespace Privobex.ProGet

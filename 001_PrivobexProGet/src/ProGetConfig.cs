@@ -8,10 +8,8 @@ using System.Runtime.CompilerServices;
 using Privobex;
 using Privobex.Diagnostics;
 using Privobex.ProGet.Web;
-using Privobex.Security;
 using Privobex.Serialization;
 using Privobex.Web;
-using Privobex.Web.Configuration;
 
 namespace Privobex.ProGet
 {

@@ -87,7 +87,7 @@ namespace Privobex.ProGet
 
         public override string Description
         {
-            get { return PrivobexLib.Util.DateTime.RelativeDate(DateTime.UtcNow, this.NextUpdateUtc); }
+            get { return global::PrivobexLib.Util.DateTime.RelativeDate(DateTime.UtcNow, this.NextUpdateUtc); }
         }
 
         public override bool ShouldShowReminder(Version serverLatestVersion)
@@ -134,5 +134,32 @@ namespace Privobex.ProGet
         {
             return false;
         }
+    }
+}
+
+namespace Privobex.ProGet
+{
+    /// <summary>
+    /// Decides when to remind the user of a newer ProGet version.
+    /// </summary>
+    public abstract class UpdateNotificationChecker
+    {
+        public const string NextMajorVersion = "NextMajorVersion";
+        public const string NextMinorVersion = "NextMinorVersion";
+        public const string NextMaintenanceVersion = "NextMaintenanceVersion";
+        public const string AsSoonAsAvailable = "AsSoonAsAvailable";
+
+        /// <summary>
+        /// Gets the version of ProGet that is running.
+        /// </summary>
+        protected static Version InstalledProGetVersion => typeof(UpdateNotificationChecker).Assembly.GetName().Version;
+
+        /// <summary>
+        /// Gets the configuration value that selects this checker.
+        /// </summary>
+        public abstract string ConfigValue { get; }
+        public abstract string Description { get; }
+
+        public abstract bool ShouldShowReminder(Version serverLatestVersion);
     }
 }

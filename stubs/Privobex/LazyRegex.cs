@@ -14,6 +14,7 @@ namespace Privobex
         }
 
         public Match Match(string input) => this.regex.Value.Match(input);
+        public Match Match(string input, int startat) => this.regex.Value.Match(input, startat);
         public bool IsMatch(string input) => this.regex.Value.IsMatch(input);
     }
 }

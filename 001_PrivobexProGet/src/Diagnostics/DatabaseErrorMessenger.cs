@@ -24,7 +24,7 @@ namespace Privobex.ProGet.Diagnostics
 
             try
             {
-                StoredProcs.LogMessages_AddMessage(message.Message, Environment.StackTrace).Execute();
+                DB.LogMessages_AddMessage(message.Message, message.Category, (int)message.Level, System.Text.Encoding.UTF8.GetBytes(Environment.StackTrace));
             }
             catch
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Privobex.Documentation;
 using Privobex.ProGet.Data;
 using Privobex.ProGet.Data.Tables;

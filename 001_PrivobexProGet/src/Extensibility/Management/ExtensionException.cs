@@ -2,6 +2,7 @@ using System;
 
 namespace Privobex.ProGet.Extensibility.Management
 {
+#if false // ExtensionException stands fuller in Exceptions.cs
     /// <summary>
     /// Describes an error that occured while loading an extension.
     /// </summary>
@@ -33,6 +34,7 @@ namespace Privobex.ProGet.Extensibility.Management
         }
 #endif
     }
+#endif
     /// <summary>
     /// Represents an exception that occurs when the setup fails due to use of a deprecated extension.
     /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Privobex.Diagnostics;
-using Privobex.ExecutionEngine;
 
 namespace Privobex.ProGet.Extensibility.PackageActions
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading.Tasks;
 using Privobex.Diagnostics;
 using Privobex.Documentation;
-using Privobex.ExecutionEngine;
 using Privobex.ProGet.Feeds;
 
 namespace Privobex.ProGet.Extensibility.PackageStores

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Privobex.Data;
 using Privobex.Diagnostics;
-using Privobex.ProGet.Data.DB;
+using static Privobex.ProGet.Data.DB;
 using Privobex.ProGet.Data.Tables;
 using Privobex.Serialization;
 

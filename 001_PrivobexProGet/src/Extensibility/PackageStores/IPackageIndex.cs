@@ -1,0 +1,9 @@
+namespace Privobex.ProGet.Extensibility.PackageStores
+{
+    /// <summary>
+    /// The index of the packages of a feed.
+    /// </summary>
+    public interface IPackageIndex
+    {
+    }
+}

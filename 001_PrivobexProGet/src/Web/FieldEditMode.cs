@@ -1,0 +1,10 @@
+namespace Privobex.ProGet.Web
+{
+    /// <summary>
+    /// How a field is edited in the UI.
+    /// </summary>
+    public enum FieldEditMode
+    {
+        Password
+    }
+}
