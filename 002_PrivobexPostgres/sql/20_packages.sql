@@ -403,6 +403,21 @@ CREATE TABLE "NpmPackageTags" (
 	PRIMARY KEY ("Package_Id", "Tag_Name")
 );
 
+CREATE VIEW "NpmPackages_AllVersions" AS
+SELECT p."Feed_Id", p."Package_Name", p."Scope_Name", v."Version_Text", v."Published_Date", v."Download_Count", v."LastDownloaded_Date",
+	v."PackageHash_Bytes", v."PackageJson_Bytes", v."Cached_Indicator", v."Package_Size"
+FROM "NpmPackageVersions" v
+JOIN "NpmPackages" p ON p."Package_Id" = v."Package_Id";
+
+CREATE VIEW "NpmPackages_Latest" AS
+SELECT p."Feed_Id", p."Package_Name", p."Scope_Name", p."Download_Count", v."Version_Text", v."Published_Date", v."PackageJson_Bytes",
+	v."PackageHash_Bytes", v."Cached_Indicator", v."Package_Size"
+FROM "NpmPackages" p
+JOIN LATERAL (SELECT v.* FROM "NpmPackageVersions" v
+	LEFT JOIN "NpmPackageTags" t ON t."Package_Id" = v."Package_Id" AND t."Tag_Name" = 'latest' AND t."Tag_Version" = v."Version_Text"
+	WHERE v."Package_Id" = p."Package_Id"
+	ORDER BY t."Tag_Name" IS NOT NULL DESC, v."Published_Date" DESC LIMIT 1) v ON true;
+
 CREATE FUNCTION "NpmPackages_CreateOrUpdatePackage"("@Feed_Id" integer DEFAULT NULL, "@Package_Name" varchar DEFAULT NULL,
 	"@Scope_Name" varchar DEFAULT NULL, "@Version_Text" varchar DEFAULT NULL, "@PackageJson_Bytes" bytea DEFAULT NULL,
 	"@Published_Date" timestamp DEFAULT NULL, "@Tag_Name" varchar DEFAULT NULL, "@PackageHash_Bytes" bytea DEFAULT NULL,
