@@ -1,5 +1,5 @@
 CREATE TABLE "NuGetPackages" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Package_Id" varchar(255) NOT NULL,
 	"Version_Text" varchar(50) NOT NULL,
 	"TargetFrameworks_Text" varchar(255),
@@ -24,7 +24,7 @@ CREATE TABLE "NuGetPackages" (
 );
 
 CREATE TABLE "NuGetPackageSymbols" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Symbol_Id" bytea NOT NULL,
 	"SymbolFileName_Text" varchar(255) NOT NULL,
 	"Symbol_Age" integer NOT NULL,
@@ -231,7 +231,7 @@ END $$;
 
 CREATE TABLE "ProGetPackages" (
 	"ProGetPackage_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Group_Name" varchar(200),
 	"Package_Name" varchar(200) NOT NULL,
 	"Title_Text" varchar(100),
@@ -377,7 +377,7 @@ END $$;
 
 CREATE TABLE "NpmPackages" (
 	"Package_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Package_Name" varchar(200) NOT NULL,
 	"Download_Count" integer NOT NULL DEFAULT 0,
 	"Scope_Name" varchar(200)
@@ -402,21 +402,6 @@ CREATE TABLE "NpmPackageTags" (
 	"Tag_Version" varchar(200) NOT NULL,
 	PRIMARY KEY ("Package_Id", "Tag_Name")
 );
-
-CREATE VIEW "NpmPackages_AllVersions" AS
-SELECT p."Feed_Id", p."Package_Name", p."Scope_Name", v."Version_Text", v."Published_Date", v."Download_Count", v."LastDownloaded_Date",
-	v."PackageHash_Bytes", v."PackageJson_Bytes", v."Cached_Indicator", v."Package_Size"
-FROM "NpmPackageVersions" v
-JOIN "NpmPackages" p ON p."Package_Id" = v."Package_Id";
-
-CREATE VIEW "NpmPackages_Latest" AS
-SELECT p."Feed_Id", p."Package_Name", p."Scope_Name", p."Download_Count", v."Version_Text", v."Published_Date", v."PackageJson_Bytes",
-	v."PackageHash_Bytes", v."Cached_Indicator", v."Package_Size"
-FROM "NpmPackages" p
-JOIN LATERAL (SELECT v.* FROM "NpmPackageVersions" v
-	LEFT JOIN "NpmPackageTags" t ON t."Package_Id" = v."Package_Id" AND t."Tag_Name" = 'latest' AND t."Tag_Version" = v."Version_Text"
-	WHERE v."Package_Id" = p."Package_Id"
-	ORDER BY t."Tag_Name" IS NOT NULL DESC, v."Published_Date" DESC LIMIT 1) v ON true;
 
 CREATE FUNCTION "NpmPackages_CreateOrUpdatePackage"("@Feed_Id" integer DEFAULT NULL, "@Package_Name" varchar DEFAULT NULL,
 	"@Scope_Name" varchar DEFAULT NULL, "@Version_Text" varchar DEFAULT NULL, "@PackageJson_Bytes" bytea DEFAULT NULL,
@@ -499,7 +484,7 @@ END $$;
 
 CREATE TABLE "MavenArtifacts" (
 	"MavenArtifact_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"GroupId_Text" varchar(200) NOT NULL,
 	"ArtifactId_Text" varchar(100) NOT NULL,
 	"Name_Text" varchar(50),
@@ -644,7 +629,7 @@ END $$;
 
 CREATE TABLE "RubyGems" (
 	"Gem_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Gem_Name" varchar(200) NOT NULL,
 	"LatestVersion_Text" varchar(50),
 	"Summary_Text" varchar(200),
@@ -816,7 +801,7 @@ END $$;
 -- VSIX
 
 CREATE TABLE "VsixPackages" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Package_Id" varchar(100) NOT NULL,
 	"Major_Number" integer NOT NULL,
 	"Minor_Number" integer NOT NULL,
@@ -918,7 +903,7 @@ END $$;
 -- Bower
 
 CREATE TABLE "BowerPackages" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Package_Name" varchar(200) NOT NULL,
 	"Repository_Url" varchar(500) NOT NULL,
 	"Hit_Count" integer NOT NULL DEFAULT 0,
@@ -967,7 +952,7 @@ END $$;
 -- Docker
 
 CREATE TABLE "DockerBlobs" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Blob_Digest" varchar(128) NOT NULL,
 	"Download_Count" integer NOT NULL DEFAULT 0,
 	"LastRequested_Date" timestamp,
@@ -976,7 +961,7 @@ CREATE TABLE "DockerBlobs" (
 );
 
 CREATE TABLE "DockerBlobUploads" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Upload_Id" varchar(50) NOT NULL,
 	"BytesReceived_Count" bigint NOT NULL DEFAULT 0,
 	"LatestChunkReceived_Date" timestamp NOT NULL,
@@ -984,7 +969,7 @@ CREATE TABLE "DockerBlobUploads" (
 );
 
 CREATE TABLE "DockerImages" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Repository_Name" varchar(255) NOT NULL,
 	"Image_Digest" varchar(128) NOT NULL,
 	"ManifestJson_Bytes" bytea NOT NULL,
@@ -994,7 +979,7 @@ CREATE TABLE "DockerImages" (
 );
 
 CREATE TABLE "DockerImageTags" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Repository_Name" varchar(255) NOT NULL,
 	"Tag_Name" varchar(128) NOT NULL,
 	"Image_Digest" varchar(128) NOT NULL,
@@ -1003,7 +988,7 @@ CREATE TABLE "DockerImageTags" (
 );
 
 CREATE TABLE "DockerRepositoryDescriptions" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Repository_Name" varchar(255) NOT NULL,
 	"ShortDescription_Text" varchar(100),
 	"FullDescription_Text" text,
@@ -1152,7 +1137,7 @@ END $$;
 
 CREATE TABLE "AssetItems" (
 	"AssetItem_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Parent_AssetItem_Id" integer REFERENCES "AssetItems" ON DELETE CASCADE,
 	"AssetItem_Name" varchar(200) NOT NULL,
 	"AssetItem_Size" bigint,
@@ -1259,7 +1244,7 @@ BEGIN
 END $$;
 
 CREATE TABLE "DeletedPackages" (
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Group_Name" bytea,
 	"Package_Name" bytea NOT NULL,
 	"Version_Text" bytea,
@@ -1287,7 +1272,7 @@ END $$;
 
 CREATE TABLE "PackageDeployments" (
 	"PackageDeployment_Id" serial PRIMARY KEY,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"Package_Name" varchar(200) NOT NULL,
 	"Group_Name" varchar(200),
 	"Version_Text" varchar(100) NOT NULL,

@@ -105,6 +105,8 @@ namespace ProGet.Tests.Data
 
             DB.ProGetPackages_DeletePackage(feed, "grp", "app", "1.1.0", "1.0.0");
             Assert.Equal("1.0.0", DB.ProGetPackages_GetPackageVersions(feed, "grp", "app").Single().Version_Text);
+            DB.Feeds_DeleteFeed(feed);
+            Assert.Empty(DB.ProGetPackages_GetPackages(feed));
         }
 
         [Fact]
