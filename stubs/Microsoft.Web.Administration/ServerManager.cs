@@ -1,0 +1,232 @@
+/*
+ * Stand-in for IIS's Microsoft.Web.Administration (not served on NuGet): the members the installer
+ * calls. Sites, bindings and application pools live in an applicationHost.config file
+ * ($STANDIN_DIR/applicationHost.config, STANDIN_DIR defaulting to ~/.standin); IIS counts as
+ * installed when that file exists. CommitChanges writes it back, so a later ServerManager sees them.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Microsoft.Web.Administration
+{
+    public enum ManagedPipelineMode { Integrated, Classic }
+    public enum ProcessModelIdentityType { LocalSystem, LocalService, NetworkService, SpecificUser, ApplicationPoolIdentity }
+
+    public sealed class ServerManager : IDisposable
+    {
+        private readonly string path;
+        private readonly XDocument config;
+
+        public ServerManager()
+        {
+            var dir = Environment.GetEnvironmentVariable("STANDIN_DIR") ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".standin");
+            this.path = Path.Combine(dir, "applicationHost.config");
+            if (!File.Exists(this.path))
+                throw new FileNotFoundException("IIS is not installed: " + this.path + " does not exist.", this.path);
+
+            this.config = XDocument.Load(this.path);
+            var host = Child(this.config.Root, "system.applicationHost");
+            this.ApplicationPools = new ApplicationPoolCollection(Child(host, "applicationPools"));
+            this.Sites = new SiteCollection(Child(host, "sites"));
+        }
+
+        public ApplicationPoolCollection ApplicationPools { get; private set; }
+        public SiteCollection Sites { get; private set; }
+
+        public void CommitChanges()
+        {
+            this.config.Save(this.path);
+        }
+        public void Dispose()
+        {
+        }
+
+        internal static XElement Child(XElement parent, string name)
+        {
+            var child = parent.Element(name);
+            if (child == null)
+                parent.Add(child = new XElement(name));
+
+            return child;
+        }
+    }
+
+    public abstract class ConfigurationElementCollectionBase<T> : IEnumerable<T>
+    {
+        protected readonly XElement element;
+        private readonly string itemName;
+        private readonly Func<XElement, T> wrap;
+
+        protected ConfigurationElementCollectionBase(XElement element, string itemName, Func<XElement, T> wrap)
+        {
+            this.element = element;
+            this.itemName = itemName;
+            this.wrap = wrap;
+        }
+
+        public T this[string name]
+        {
+            get { return this.element.Elements(this.itemName).Where(e => (string)e.Attribute("name") == name).Select(this.wrap).FirstOrDefault(); }
+        }
+
+        protected XElement AddElement(string name)
+        {
+            if (this.element.Elements(this.itemName).Any(e => (string)e.Attribute("name") == name))
+                throw new ArgumentException("Cannot add duplicate collection entry with name '" + name + "'.");
+
+            var item = new XElement(this.itemName, new XAttribute("name", name));
+            this.element.Add(item);
+            return item;
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return this.element.Elements(this.itemName).Select(this.wrap).ToList().GetEnumerator();
+        }
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumerator();
+        }
+    }
+
+    public sealed class ApplicationPoolCollection : ConfigurationElementCollectionBase<ApplicationPool>
+    {
+        internal ApplicationPoolCollection(XElement element)
+            : base(element, "add", e => new ApplicationPool(e))
+        {
+        }
+
+        public ApplicationPool Add(string name)
+        {
+            return new ApplicationPool(this.AddElement(name));
+        }
+        public void Remove(ApplicationPool pool)
+        {
+            pool.Element.Remove();
+        }
+    }
+
+    public sealed class SiteCollection : ConfigurationElementCollectionBase<Site>
+    {
+        internal SiteCollection(XElement element)
+            : base(element, "site", e => new Site(e))
+        {
+        }
+
+        public Site Add(string name, string physicalPath, int port)
+        {
+            var site = this.AddElement(name);
+            var id = this.element.Elements("site").Select(e => (int?)e.Attribute("id") ?? 0).Max() + 1;
+            site.Add(new XAttribute("id", id), new XAttribute("physicalPath", physicalPath),
+                new XElement("bindings", new XElement("binding", new XAttribute("protocol", "http"), new XAttribute("bindingInformation", "*:" + port + ":"))));
+            return new Site(site);
+        }
+        public void Remove(Site site)
+        {
+            site.Element.Remove();
+        }
+    }
+
+    public sealed class ApplicationPool
+    {
+        internal readonly XElement Element;
+
+        internal ApplicationPool(XElement element)
+        {
+            this.Element = element;
+            this.ProcessModel = new ApplicationPoolProcessModel(ServerManager.Child(element, "processModel"));
+        }
+
+        public string Name { get { return (string)this.Element.Attribute("name"); } }
+        public ManagedPipelineMode ManagedPipelineMode
+        {
+            get { return (ManagedPipelineMode)Enum.Parse(typeof(ManagedPipelineMode), (string)this.Element.Attribute("managedPipelineMode") ?? "Integrated"); }
+            set { this.Element.SetAttributeValue("managedPipelineMode", value); }
+        }
+        public string ManagedRuntimeVersion
+        {
+            get { return (string)this.Element.Attribute("managedRuntimeVersion"); }
+            set { this.Element.SetAttributeValue("managedRuntimeVersion", value); }
+        }
+        public ApplicationPoolProcessModel ProcessModel { get; private set; }
+    }
+
+    public sealed class ApplicationPoolProcessModel
+    {
+        private readonly XElement element;
+
+        internal ApplicationPoolProcessModel(XElement element)
+        {
+            this.element = element;
+        }
+
+        public TimeSpan IdleTimeout
+        {
+            get { return TimeSpan.Parse((string)this.element.Attribute("idleTimeout") ?? "00:20:00"); }
+            set { this.element.SetAttributeValue("idleTimeout", value.ToString()); }
+        }
+        public ProcessModelIdentityType IdentityType
+        {
+            get { return (ProcessModelIdentityType)Enum.Parse(typeof(ProcessModelIdentityType), (string)this.element.Attribute("identityType") ?? "ApplicationPoolIdentity"); }
+            set { this.element.SetAttributeValue("identityType", value); }
+        }
+        public string UserName
+        {
+            get { return (string)this.element.Attribute("userName"); }
+            set { this.element.SetAttributeValue("userName", value); }
+        }
+        public string Password
+        {
+            get { return (string)this.element.Attribute("password"); }
+            set { this.element.SetAttributeValue("password", value); }
+        }
+    }
+
+    public sealed class Site
+    {
+        internal readonly XElement Element;
+
+        internal Site(XElement element)
+        {
+            this.Element = element;
+            this.ApplicationDefaults = new ApplicationDefaults(ServerManager.Child(element, "applicationDefaults"));
+        }
+
+        public string Name { get { return (string)this.Element.Attribute("name"); } }
+        public ApplicationDefaults ApplicationDefaults { get; private set; }
+        public IEnumerable<Binding> Bindings
+        {
+            get { return ServerManager.Child(this.Element, "bindings").Elements("binding").Select(e => new Binding((string)e.Attribute("bindingInformation"))).ToList(); }
+        }
+    }
+
+    public sealed class ApplicationDefaults
+    {
+        private readonly XElement element;
+
+        internal ApplicationDefaults(XElement element)
+        {
+            this.element = element;
+        }
+
+        public string ApplicationPoolName
+        {
+            get { return (string)this.element.Attribute("applicationPool"); }
+            set { this.element.SetAttributeValue("applicationPool", value); }
+        }
+    }
+
+    public sealed class Binding
+    {
+        internal Binding(string bindingInformation)
+        {
+            this.BindingInformation = bindingInformation;
+        }
+
+        public string BindingInformation { get; private set; }
+    }
+}
