@@ -29,13 +29,13 @@ CREATE TABLE "ExecutionLogEntries" (
 CREATE TABLE "ScheduledTasks" (
 	"ScheduledTask_Id" serial PRIMARY KEY,
 	"ScheduledTaskType_Code" varchar(50) NOT NULL,
-	"Feed_Id" integer,
+	"Feed_Id" integer REFERENCES "Feeds" ON DELETE CASCADE,
 	"Frequency_Hours" integer,
 	"StartTimeOfDay_Minutes" integer NOT NULL,
 	"EndTimeOfDay_Minutes" integer NOT NULL,
 	"Active_Indicator" char(1) NOT NULL,
 	"RunImmediately_User" varchar(255),
-	"Connector_Id" integer
+	"Connector_Id" integer REFERENCES "Connectors" ON DELETE CASCADE
 );
 
 CREATE TABLE "ScheduledTaskExecutions" (
@@ -45,7 +45,7 @@ CREATE TABLE "ScheduledTaskExecutions" (
 
 CREATE TABLE "FeedSyncExecutions" (
 	"Execution_Id" integer PRIMARY KEY REFERENCES "Executions" ON DELETE CASCADE,
-	"Feed_Id" integer NOT NULL,
+	"Feed_Id" integer NOT NULL REFERENCES "Feeds" ON DELETE CASCADE,
 	"SyncTarget_Url" varchar(250)
 );
 
@@ -101,7 +101,7 @@ CREATE TABLE "LicenseUrls" (
 
 CREATE TABLE "LicenseRules" (
 	"LicenseRule_Id" serial PRIMARY KEY,
-	"Feed_Id" integer,
+	"Feed_Id" integer REFERENCES "Feeds" ON DELETE CASCADE,
 	"License_Id" integer NOT NULL REFERENCES "Licenses" ON DELETE CASCADE,
 	"Allow_Indicator" char(1) NOT NULL
 );
@@ -629,4 +629,94 @@ BEGIN
 	RETURN NEXT vulnerabilities;
 	OPEN comments FOR SELECT * FROM "VulnerabilityComments" WHERE "Vulnerability_Id" = "@Vulnerability_Id" ORDER BY "CommentedOn_Date";
 	RETURN NEXT comments;
+END $$;
+
+-- Dashboards
+
+CREATE VIEW "DashboardPackageVersions" AS
+SELECT "Feed_Id", NULL::varchar AS "Group_Name", "Package_Id"::varchar AS "Package_Name", "Version_Text"::varchar, "Published_Date",
+	"Download_Count", "Package_Size", "Cached_Indicator"
+FROM "NuGetPackages"
+UNION ALL
+SELECT p."Feed_Id", p."Group_Name", p."Package_Name", v."Version_Text", v."Published_Date", v."Download_Count", v."Package_Size", v."Cached_Indicator"
+FROM "ProGetPackageVersions" v JOIN "ProGetPackages" p ON p."ProGetPackage_Id" = v."ProGetPackage_Id"
+UNION ALL
+SELECT p."Feed_Id", p."Scope_Name", p."Package_Name", v."Version_Text", v."Published_Date", v."Download_Count", v."Package_Size", v."Cached_Indicator"
+FROM "NpmPackageVersions" v JOIN "NpmPackages" p ON p."Package_Id" = v."Package_Id"
+UNION ALL
+SELECT a."Feed_Id", a."GroupId_Text", a."ArtifactId_Text", f."Version_Text", f."Updated_Date", f."Download_Count", f."File_Size", f."Cached_Indicator"
+FROM "MavenArtifactFiles" f JOIN "MavenArtifacts" a ON a."MavenArtifact_Id" = f."MavenArtifact_Id"
+UNION ALL
+SELECT g."Feed_Id", NULL, g."Gem_Name", v."Version_Text", v."Published_Date", v."Download_Count", v."Gem_Size", v."Cached_Indicator"
+FROM "RubyGemVersions" v JOIN "RubyGems" g ON g."Gem_Id" = v."Gem_Id"
+UNION ALL
+SELECT "Feed_Id", NULL, "Package_Id", concat_ws('.', "Major_Number", "Minor_Number", "Build_Number", "Revision_Number"),
+	"Published_Date", "Download_Count", "Package_Size", "Cached_Indicator"
+FROM "VsixPackages";
+
+CREATE FUNCTION "Dashboards_GetDashboardInfo"("@Packages_Count" integer DEFAULT NULL, "@IncludeInactive_Indicator" char(1) DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	latest refcursor;
+	feeds refcursor;
+BEGIN
+	OPEN latest FOR
+	SELECT p."Feed_Id", f."Feed_Name", p."Package_Name" AS "Package_Id", p."Version_Text", max(p."Published_Date") AS "Published_Date", f."FeedType_Name", p."Group_Name" AS "Group_Id"
+	  FROM "DashboardPackageVersions" p JOIN "Feeds" f ON f."Feed_Id" = p."Feed_Id"
+	 WHERE "@IncludeInactive_Indicator" = 'Y' OR f."Active_Indicator" = 'Y'
+	 GROUP BY p."Feed_Id", f."Feed_Name", f."FeedType_Name", p."Group_Name", p."Package_Name", p."Version_Text"
+	 ORDER BY 5 DESC
+	 LIMIT "@Packages_Count";
+	RETURN NEXT latest;
+	OPEN feeds FOR
+	SELECT f."Feed_Id", f."Feed_Name", f."FeedType_Name",
+		sum(p."Download_Count")::integer AS "Package_Download_Count",
+		count(DISTINCT (p."Group_Name", p."Package_Name", p."Version_Text"))::integer AS "Package_Count",
+		sum(p."Package_Size") FILTER (WHERE p."Cached_Indicator" = 'N')::bigint AS "Feed_Size",
+		sum(p."Package_Size") FILTER (WHERE p."Cached_Indicator" = 'Y')::bigint AS "Cache_Size",
+		f."Active_Indicator"
+	  FROM "Feeds" f LEFT JOIN "DashboardPackageVersions" p ON p."Feed_Id" = f."Feed_Id"
+	 WHERE "@IncludeInactive_Indicator" = 'Y' OR f."Active_Indicator" = 'Y'
+	 GROUP BY f."Feed_Id", f."Feed_Name", f."FeedType_Name", f."Active_Indicator"
+	 ORDER BY f."Feed_Name";
+	RETURN NEXT feeds;
+END $$;
+
+CREATE FUNCTION "Dashboards_GetLargestPackages"("@Feed_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+RETURNS TABLE ("Feed_Id" integer, "Package_Name" varchar, "Total_Size" bigint) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+BEGIN
+	RETURN QUERY
+	SELECT p."Feed_Id", concat_ws('/', p."Group_Name", p."Package_Name")::varchar, sum(p."Package_Size")::bigint
+	  FROM "DashboardPackageVersions" p
+	 WHERE "@Feed_Id" IS NULL OR p."Feed_Id" = "@Feed_Id"
+	 GROUP BY p."Feed_Id", p."Group_Name", p."Package_Name"
+	 ORDER BY 3 DESC NULLS LAST;
+END $$;
+
+CREATE FUNCTION "VulnerabilitySources_GetAllPackages"("@VulnerabilitySource_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+RETURNS TABLE ("Feed_Id" integer, "Package_Name" varchar, "Group_Name" varchar, "FeedType_Name" varchar) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+BEGIN
+	RETURN QUERY
+	SELECT DISTINCT p."Feed_Id", p."Package_Name", p."Group_Name", f."FeedType_Name"::varchar
+	  FROM "DashboardPackageVersions" p
+	  JOIN "Feeds" f ON f."Feed_Id" = p."Feed_Id"
+	  JOIN "FeedVulnerabilitySources" s ON s."Feed_Id" = p."Feed_Id"
+	 WHERE s."VulnerabilitySource_Id" = "@VulnerabilitySource_Id";
+END $$;
+
+CREATE FUNCTION "Dashboards_GetFeedVulnerabilityAssessments"("@Feed_Id" integer DEFAULT NULL, session_user_name varchar DEFAULT NULL)
+RETURNS TABLE ("Feed_Id" integer, "AssessmentType_Name" varchar, "Custom_Color" integer, "Vulnerability_Count" integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+BEGIN
+	RETURN QUERY
+	SELECT f."Feed_Id", v."AssessmentType_Name", v."Custom_Color", count(DISTINCT v."Vulnerability_Id")::integer
+	  FROM "Feeds" f
+	  JOIN "FeedVulnerabilitySources" s ON s."Feed_Id" = f."Feed_Id"
+	  JOIN "Vulnerabilities_Extended" v ON v."VulnerabilitySource_Id" = s."VulnerabilitySource_Id" AND v."FeedType_Name" = f."FeedType_Name"
+	 WHERE ("@Feed_Id" IS NULL OR f."Feed_Id" = "@Feed_Id")
+	   AND EXISTS (SELECT 1 FROM "DashboardPackageVersions" p WHERE p."Feed_Id" = f."Feed_Id" AND lower(p."Package_Name") = lower(v."Package_Name"))
+	 GROUP BY f."Feed_Id", v."AssessmentType_Name", v."Custom_Color"
+	 ORDER BY f."Feed_Id", v."AssessmentType_Name";
 END $$;
