@@ -1,11 +1,7 @@
-using System.Data.Services;
-using System.Data.Services.Common;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
 using Privobex.ProGet.Packages;
-using Privobex.ProGet.UI.Controllers;
 using Privobex.NuGet;
-using Privobex.NuGet.Feeds;
 using Privobex.NuGet.Packages;
 
 namespace Privobex.ProGet.OData

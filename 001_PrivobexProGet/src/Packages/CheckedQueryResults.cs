@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Privobex.NuGet.Packages;
+using Privobex.ProGet.Feeds.NuGet;
 
 namespace Privobex.ProGet.Packages
 {

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Privobex.Data;
 using Privobex.ProGet.Data;
 using Privobex.ProGet.Data.Tables;
 using Privobex.ProGet.Extensibility.PackageStores;
 using Privobex.ProGet.OData;
 using Privobex.NuGet;
 using Privobex.NuGet.Packages;
+using Privobex.ProGet.Feeds.NuGet;
 
 namespace Privobex.ProGet.Packages
 {
@@ -19,7 +21,7 @@ namespace Privobex.ProGet.Packages
         private readonly PackageStoreBase packageStore;
         private readonly HashSet<string> feedLicenseUrls;
 
-        public LocalPackageSource(Feeds feed, IEnumerable<FeedLicenseUrls> licenseUrls)
+        public LocalPackageSource(NuGetFeeds_Extended feed, IEnumerable<FeedLicenseUrls> licenseUrls)
         {
             this.FeedName = feed.Feed_Name;
             this.FeedId = feed.Feed_Id;
@@ -125,7 +127,7 @@ namespace Privobex.ProGet.Packages
         }
         private IEnumerable<LocalPackage> EnumerateAllPackages()
         {
-            var allPackages = StoredProcs.Packages_GetPackages(this.FeedId).Execute();
+            var allPackages = DB.NuGetPackages_GetPackages(this.FeedId);
 
             var packageGroups = allPackages.GroupBy(p => p.Package_Id, StringComparer.OrdinalIgnoreCase);
 
@@ -140,7 +142,7 @@ namespace Privobex.ProGet.Packages
                     var isLatestVersion = String.IsNullOrEmpty(v.SpecialVersion) && !versions.Any(ver => ver > v && String.IsNullOrEmpty(ver.SpecialVersion));
                     var isAbsoluteLatestVersion = !versions.Any(ver => ver > v);
 
-                    var cpackage = NuGetPackage.ReadFromNuspecFile(new MemoryStream(p.NuspecFile_Bytes), p.NuspecxFile_Bytes != null ? new MemoryStream(p.NuspecxFile_Bytes) : null);
+                    var cpackage = NuGetPackage.ReadFromNuspecFile(new MemoryStream(p.NuspecFile_Bytes));
 
                     var properties = cpackage.GetAllProperties().ToDictionary(pi => pi.PropertyName);
 
@@ -154,10 +156,10 @@ namespace Privobex.ProGet.Packages
                     properties["IsProGetHosted"] = new NuGetPackagePropertyInfo("IsProGetHosted", true);
                     properties["IsPrerelease"] = new NuGetPackagePropertyInfo("IsPrerelease", !String.IsNullOrEmpty(v.SpecialVersion));
                     if (p.Symbols_Indicator != null)
-                        properties["HasSymbols"] = new NuGetPackagePropertyInfo("HasSymbols", p.Symbols_Indicator == "Y");
+                        properties["HasSymbols"] = new NuGetPackagePropertyInfo("HasSymbols", p.Symbols_Indicator == YNIndicator.Yes);
 
                     if (p.Source_Indicator != null)
-                        properties["HasSource"] = new NuGetPackagePropertyInfo("HasSource", p.Source_Indicator == "Y");
+                        properties["HasSource"] = new NuGetPackagePropertyInfo("HasSource", p.Source_Indicator == YNIndicator.Yes);
 
                     if (cpackage.GetPropertyValueOrDefault<int?>("DownloadCount") == null)
                         properties["DownloadCount"] = new NuGetPackagePropertyInfo("DownloadCount", p.Total_Download_Count);

@@ -44,6 +44,10 @@ namespace Privobex.ProGet.Packages
         /// connector in the order the database returned them.
         /// </summary>
         private List<IPackageSource<ProGetFeedPackage>> galleries;
+        /// <summary>
+        /// The feed's license URL list stands in no procedure of the current schema, so no URL limits the sources.
+        /// </summary>
+        private static readonly FeedLicenseUrls[] NoLicenseUrls = new FeedLicenseUrls[0];
         private PackageContext() 
         { 
         }
@@ -180,17 +184,17 @@ namespace Privobex.ProGet.Packages
   
         private static PackageContext InitializeFromDatabase(string feedName)
         {
-            var feedSet = StoredProcs.Feeds_GetFeedByName(feedName).Execute();
+            var feedSet = DB.Feeds_GetNuGetFeed(Feed_Name: feedName);
 
-            var feed = feedSet.Feeds.FirstOrDefault();
+            var feed = feedSet.NuGetFeeds_Extended.FirstOrDefault();
             // Thrown from inside the GetOrAdd factory, so an unknown name is never cached.
             if (feed == null)
                 throw new ArgumentException("Invalid feed name.");
 
-            var connectors = feedSet.Connectors_Extended.ToList();
+            var connectors = feedSet.FeedConnectors_Extended.ToList();
 
             // With no override, feed "Main" maps to the folder "Main" under the packages root.
-            var feedPath = feed.FeedPathOverride_Text ?? Path.Combine(ProGetConfig.PackagesRootPath, feedName);
+            var feedPath = feed.FeedPathOverride_Text ?? Path.Combine(ProGetConfig.Storage.PackagesRootPath, feedName);
 
             // CreateDirectory does nothing if the folder exists, so this runs safely on every
             // rebuild and makes sure the _cache subfolder is present.
@@ -199,13 +203,13 @@ namespace Privobex.ProGet.Packages
 
             var galleries = new List<IPackageSource<ProGetFeedPackage>>(connectors.Count + 1)
             {
-                new LocalPackageSource(feed, feedSet.FeedLicenseUrls)
+                new LocalPackageSource(feed, NoLicenseUrls)
             };
 
             // Each RemotePackageSource loads its own connector row and filters in its constructor,
             // so building a context makes one more database call per connector; all of them share
             // the feed's license URLs.
-            galleries.AddRange(connectors.Select(c => new RemotePackageSource(c.Connector_Id, feedSet.FeedLicenseUrls)));
+            galleries.AddRange(connectors.Select(c => new RemotePackageSource(c.Connector_Id, NoLicenseUrls)));
 
             return new PackageContext
             {

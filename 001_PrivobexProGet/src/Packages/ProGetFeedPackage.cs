@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Privobex.NuGet.Packages;
-using Privobex.ProGet.AttachedFiles;
-using Privobex.ProGet.Issues;
-using NuGetPackage = Privobex.NuGet.Packages.NuGetPackage;
+using Privobex.ProGet.Feeds.NuGet;
+using NuGetPackage = Privobex.ProGet.Feeds.NuGet.NuGetPackage;
 
 namespace Privobex.ProGet.Packages
 {
-    public class ProGetFeedPackage : NuGetPackage
+    public class ProGetFeedPackage : NuGetPackage, IPackage
     {
         public ProGetFeedPackage(NuGetPackage basePackage)
             : base(basePackage.GetAllProperties())
@@ -78,6 +77,11 @@ namespace Privobex.ProGet.Packages
         public bool IsCached => this.GetPropertyValueOrDefault<bool>("IsCached");
         public string DownloadUrl => this.GetPropertyValueOrDefault<string>("DownloadUrl");
         public bool IsPrerelease => this.GetPropertyValueOrDefault<bool>("IsPrerelease");
+
+        string IPackage.Authors => this.Authors.ToString();
+        string IPackage.Dependencies => this.Dependencies.ToString();
+        string IPackage.PackageSource => this.GetPropertyValueOrDefault<string>("PackageSource");
+        Func<bool> IPackage.GetIsActualLatestVersion { set { this.QueryIsLatestVersion = value != null ? p => value() : (Func<ProGetFeedPackage, bool>)null; } }
 
         internal Func<ProGetFeedPackage, bool> QueryIsLatestVersion { get; set; }
         internal Func<ProGetFeedPackage, bool> QueryIsAbsoluteLatestVersion { get; set; }

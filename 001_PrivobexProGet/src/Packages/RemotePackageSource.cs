@@ -16,6 +16,7 @@ using Privobex.Diagnostics;
 using Privobex.ProGet.Data;
 using Privobex.ProGet.Data.Tables;
 using Privobex.NuGet.Packages;
+using Privobex.ProGet.Feeds.NuGet;
 
 namespace Privobex.ProGet.Packages
 {
@@ -35,17 +36,17 @@ namespace Privobex.ProGet.Packages
         public RemotePackageSource(int connectorId, IEnumerable<FeedLicenseUrls> licenseUrls)
         {
             // The table names given here must match the ones read below.
-            var ds = StoredProcs.Connectors_GetConnector(connectorId).ExecuteDataSet("Connectors_Extended", "ConnectorFilters");
+            var connector = DB.Connectors_GetConnector(connectorId);
 
             // An unknown connector id throws instead of producing an unfiltered source.
-            if (ds.Tables["Connectors_Extended"].Rows.Count == 0)
+            if (connector == null)
                 throw new ArgumentException("Invalid connector ID.");
-
-            var connector = ds.Tables["Connectors_Extended"].AsStrongTyped<Connectors_Extended>().First();
 
             this.feed = new NuGetFeed(connector.Connector_Url);
 
-            var filters = ds.Tables["ConnectorFilters"].AsStrongTyped<ConnectorFilters>();
+            // The connector's filter list: a rule starting with ! denies, any other allows.
+            var filters = (connector.Filter_Csv ?? string.Empty).Split(',').Select(f => f.Trim()).Where(f => f.Length > 0)
+                .Select(f => new ConnectorFilters { Allow_Indicator = f[0] == '!' ? "N" : "Y", Rule_Text = f.TrimStart('!') });
 
             this.InitializeConnectorFilter(filters, licenseUrls);
 
@@ -93,7 +94,7 @@ namespace Privobex.ProGet.Packages
                 // Packages are wrapped lazily as the result is enumerated; TotalCount is the
                 // upstream count.
                 return new CheckedQueryResults<ProGetFeedPackage>(
-                    results.Select(p => new ProGetFeedPackage(p)),
+                    results.Select(p => new ProGetFeedPackage(p.Select(v => new NuGetPackagePropertyInfo(v.Key, v.Value)))),
                     results.TotalCount
                 );
 
@@ -120,7 +121,7 @@ namespace Privobex.ProGet.Packages
                 );
 
                 return new CheckedQueryResults<ProGetFeedPackage>(
-                    results.Select(p => new ProGetFeedPackage(p)),
+                    results.Select(p => new ProGetFeedPackage(p.Select(v => new NuGetPackagePropertyInfo(v.Key, v.Value)))),
                     results.TotalCount
                 );
             }

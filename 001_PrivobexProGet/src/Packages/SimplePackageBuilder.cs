@@ -37,7 +37,7 @@ namespace Privobex.ProGet.Packages
 
             // FileMode.Create overwrites an existing file; parts are flushed when the package is
             // disposed at the end of this block.
-            using (var package = Package.Open(packageFileName, FileMode.Create))
+            using (var package = System.IO.Packaging.Package.Open(packageFileName, FileMode.Create))
             {
                 package.PackageProperties.Creator = packageInfo.Creator;
                 package.PackageProperties.Description = packageInfo.Description;

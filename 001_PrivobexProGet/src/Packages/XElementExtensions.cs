@@ -1,7 +1,5 @@
-using System.Data.Services.Common;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Privobex.ProGet.UI.Controllers;
 using Privobex.Serialization;
 
 namespace Privobex.ProGet.Packages

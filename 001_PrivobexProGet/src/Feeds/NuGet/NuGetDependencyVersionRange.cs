@@ -7,6 +7,7 @@
  * RequireExplicitMinVersion turns a bare version into an exact-match range.
  */
 using System;
+using NuGetVersion = Privobex.NuGet.SemanticVersion;
 
 namespace Privobex.ProGet.Feeds.NuGet
 {

@@ -16,6 +16,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Linq;
 using Privobex.ProGet.Feeds;
+using NuGetVersion = Privobex.NuGet.SemanticVersion;
 using System.Collections.ObjectModel;
 using System.Text.RegularExpressions;
 

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Collections.Generic;
+using Privobex.NuGet.Packages;
 using Privobex.ProGet.Feeds;
 
 namespace Privobex.ProGet.Feeds.NuGet

@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using Privobex.ProGet.OData.FilterParsing;
 
 namespace Privobex.ProGet.OData.FilterExpressions
 {
