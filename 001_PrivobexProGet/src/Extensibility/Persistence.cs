@@ -254,7 +254,7 @@ namespace Privobex.ProGet.Extensibility
                             serializer.Serialize(value)
                         );
                     }
-                    else if (persistentAttr != null && persistentAttr.Encrypted && propType == typeof(string) && UseDpApi.Value)
+                    else if (persistentAttr != null && persistentAttr.Encrypted && (propType == typeof(string) || propType == typeof(System.Security.SecureString)) && UseDpApi.Value)
                     {
                         // ProtectedData.Protect only accepts up to 16MB of data; could throw an OutOfMemoryException
                         // with larger strings (see http://msdn.microsoft.com/en-us/library/ms995355.aspx). AESCryptoServiceProvider,
@@ -267,7 +267,7 @@ namespace Privobex.ProGet.Extensibility
 
                         propObject = new XAttribute(
                             prop.Name,
-                            Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes((string)value), null, DataProtectionScope.LocalMachine))
+                            Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value as string ?? new System.Net.NetworkCredential(string.Empty, (System.Security.SecureString)value).Password), null, DataProtectionScope.LocalMachine))
                         );
                     }
                     else if (typeof(IExtensible).IsAssignableFrom(propType))
@@ -359,7 +359,7 @@ namespace Privobex.ProGet.Extensibility
                     if (item.Value != null)
                     {
                         var propType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-                        if (propType == typeof(string))
+                        if (propType == typeof(string) || propType == typeof(System.Security.SecureString))
                         {
                             var persistentAttr = prop.GetCustomAttribute<PersistentAttribute>();
                             if (persistentAttr != null && persistentAttr.Encrypted)
@@ -374,6 +374,9 @@ namespace Privobex.ProGet.Extensibility
                                 {
                                     value = item.Value;
                                 }
+
+                                if (propType == typeof(System.Security.SecureString))
+                                    value = new System.Net.NetworkCredential(string.Empty, (string)value).SecurePassword;
                             }
                             else
                             {

@@ -1,0 +1,65 @@
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Microsoft.CSharp;
+using Privobex.ProGet.Extensibility;
+using Privobex.ProGet.Extensibility.Management;
+using Xunit;
+
+namespace ProGet.Tests.Extensibility
+{
+    public class ExtensionsTests
+    {
+        private const string Source = @"
+using Privobex.ProGet.Extensibility;
+[assembly: ProGetAssembly]
+namespace TestExt
+{
+    public sealed class TestPropertiesAttribute : ExtensionPropertiesAttribute
+    {
+        public TestPropertiesAttribute(string name) : base(name, ""A test component."") { }
+    }
+    [TestProperties(""Listed"")]
+    public sealed class ListedComponent : IExtensible { }
+    [TestProperties(""Masking"")]
+    [MasksType(""Old.Component,OldExtension"", "">= 0.0"")]
+    public sealed class MaskingComponent : IExtensible { }
+    [TestProperties(""Inactive mask"")]
+    [MasksType(""Old.Other,OldExtension"", ""< 0.0"")]
+    public sealed class InactiveMaskComponent : IExtensible { }
+    public sealed class Unmarked : IExtensible { }
+}";
+
+        [Fact]
+        public void ExtensionIsLoadedVerifiedAndItsComponentsListed()
+        {
+            var root = Path.Combine(Path.GetTempPath(), "progetx-" + Guid.NewGuid().ToString("N"));
+            var build = Path.Combine(root, "build");
+            var extensions = Path.Combine(root, "extensions");
+            Directory.CreateDirectory(build);
+            Directory.CreateDirectory(extensions);
+
+            var options = new CompilerParameters(new[] { "System.dll", typeof(IExtensible).Assembly.Location }, Path.Combine(build, "TestExt.dll"));
+            var results = new CSharpCodeProvider().CompileAssemblyFromSource(options, Source);
+            Assert.DoesNotContain(results.Errors.Cast<CompilerError>(), e => !e.IsWarning);
+            ZipFile.CreateFromDirectory(build, Path.Combine(extensions, "TestExt.progetx"));
+            File.WriteAllText(Path.Combine(extensions, "Broken.progetx"), "not a zip");
+
+            ExtensionsManager.Initialize(extensions, Path.Combine(root, "temp"));
+
+            var loaded = ExtensionsManager.GetExtensions().ToList();
+            Assert.True(loaded.Single(e => e.Path.EndsWith("TestExt.progetx")).LoadResult.Loaded);
+            Assert.False(loaded.Single(e => e.Path.EndsWith("Broken.progetx")).LoadResult.Loaded);
+
+            var components = ExtensionsManager.GetAllComponents().ToList();
+            Assert.Equal(new[] { "Listed", "Masking" }, components.Select(c => c.Name).OrderBy(n => n));
+            Assert.All(components, c => Assert.Equal("A test component.", c.Description));
+
+            var masked = Persistence.DeserializeFromPersistedObjectXml("<Old.Component Assembly=\"OldExtension\"><Properties /></Old.Component>");
+            Assert.Equal("TestExt.MaskingComponent", masked.GetType().FullName);
+            Assert.StartsWith("<Old.Component Assembly=\"OldExtension\"", Persistence.SerializeToPersistedObjectXml(masked));
+        }
+    }
+}
