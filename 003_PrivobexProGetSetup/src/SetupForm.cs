@@ -197,7 +197,7 @@ namespace Privobex.ProGet.Setup
             pnlButtons.Controls.Add(this.btnCancel);
 
             this.AcceptButton = this.btnNext;
-            this.ClientSize = new Size(412, 306);
+            this.ClientSize = new Size(412, 330);
             this.Controls.Add(this.pnlContent);
             this.Controls.Add(new HorizontalLine());
             this.Controls.Add(pnlButtons);

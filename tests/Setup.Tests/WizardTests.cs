@@ -103,6 +103,30 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void InstallWaitsForARunningWindowsInstaller()
+        {
+            var running = new Mutex(true, "_MSIExecute");
+            try
+            {
+                using (var form = new SetupForm(Machine.MsiPath))
+                {
+                    form.Show();
+                    Machine.Next(form);
+                    Machine.Next(form);
+                    Machine.Next(form);
+
+                    var failed = Machine.Find<Control>(form, "InstallFailed");
+                    Assert.StartsWith("Another installation is in progress.", Machine.Find<Label>(failed, "lblMessage").Text);
+                }
+            }
+            finally
+            {
+                running.ReleaseMutex();
+                running.Close();
+            }
+        }
+
+        [Fact]
         public void CompletePageLaunchesItsTarget()
         {
             var marker = Path.Combine(Machine.Dir, "launched");
