@@ -56,7 +56,7 @@ CREATE TABLE "Privileges" (
     "Principal_Name" varchar(255) NOT NULL,
     "PrincipalType_Code" char(1) NOT NULL,
     "Role_Id" integer NOT NULL REFERENCES "Roles" ON DELETE CASCADE,
-    "Feed_Id" integer,
+    "Feed_Id" integer REFERENCES "Feeds" ON DELETE CASCADE,
     "PrivilegeType_Code" char(1) NOT NULL,
     "UserDirectory_Id" integer NOT NULL REFERENCES "UserDirectories" ON DELETE CASCADE
 );
