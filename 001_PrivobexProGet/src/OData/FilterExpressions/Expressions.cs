@@ -357,12 +357,13 @@ namespace Privobex.ProGet.OData.FilterExpressions
                 if (parameters.Count != 2)
                     throw new ArgumentException("Function 'substringof' requires two parameters.");
 
-                var left = CoerceToString(parameters[0]);
+                // substringof(a, b) is true when a is found within b
+                var left = CoerceToString(parameters[1]);
                 var methodInfo = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
                 return Expression.Call(
                     left,
                     methodInfo,
-                    CoerceToString(parameters[1])
+                    CoerceToString(parameters[0])
                 );
             }
         }
