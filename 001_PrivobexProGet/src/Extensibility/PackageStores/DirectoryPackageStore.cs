@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using Privobex.NuGet;
 using Privobex.NuGet.Packages;
+using NuGetPackage = Privobex.ProGet.Feeds.NuGet.NuGetPackage;
 using Privobex.ProGet.Data;
 
 namespace Privobex.ProGet.Extensibility.PackageStores

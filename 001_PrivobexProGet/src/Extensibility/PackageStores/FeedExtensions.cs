@@ -3,6 +3,7 @@ using System.IO;
 using Privobex.Data;
 using Privobex.ProGet.Data.Tables;
 using Privobex.NuGet.Packages;
+using NuGetPackage = Privobex.ProGet.Feeds.NuGet.NuGetPackage;
 
 namespace Privobex.ProGet.Extensibility.PackageStores
 {
@@ -146,7 +147,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
                 throw new ArgumentNullException("feed");
 
             if (string.IsNullOrEmpty(feed.FeedPathOverride_Text))
-                return Path.Combine(ProGetConfig.PackagesRootPath, feed.Feed_Name);
+                return Path.Combine(ProGetConfig.Storage.PackagesRootPath, feed.Feed_Name);
             else
                 return feed.FeedPathOverride_Text;
         }

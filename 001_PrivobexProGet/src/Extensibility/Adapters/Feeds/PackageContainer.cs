@@ -4,6 +4,7 @@
  */
 using System.IO;
 using Privobex.NuGet.Packages;
+using NuGetPackage = Privobex.ProGet.Feeds.NuGet.NuGetPackage;
 
 namespace Privobex.ProGet.Extensibility.Adapters.Feeds
 {
