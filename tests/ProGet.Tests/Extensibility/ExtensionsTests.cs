@@ -14,7 +14,7 @@ namespace ProGet.Tests.Extensibility
     {
         private const string Source = @"
 using Privobex.ProGet.Extensibility;
-[assembly: ProGetAssembly]
+{0}
 namespace TestExt
 {
     public sealed class TestPropertiesAttribute : ExtensionPropertiesAttribute
@@ -36,15 +36,11 @@ namespace TestExt
         public void ExtensionIsLoadedVerifiedAndItsComponentsListed()
         {
             var root = Path.Combine(Path.GetTempPath(), "progetx-" + Guid.NewGuid().ToString("N"));
-            var build = Path.Combine(root, "build");
             var extensions = Path.Combine(root, "extensions");
-            Directory.CreateDirectory(build);
             Directory.CreateDirectory(extensions);
-
-            var options = new CompilerParameters(new[] { "System.dll", typeof(IExtensible).Assembly.Location }, Path.Combine(build, "TestExt.dll"));
-            var results = new CSharpCodeProvider().CompileAssemblyFromSource(options, Source);
-            Assert.DoesNotContain(results.Errors.Cast<CompilerError>(), e => !e.IsWarning);
-            ZipFile.CreateFromDirectory(build, Path.Combine(extensions, "TestExt.progetx"));
+            BuildExtension(root, "TestExt", "[assembly: ProGetAssembly]");
+            BuildExtension(root, "Unmarked", string.Empty);
+            BuildExtension(root, "TooNew", "[assembly: ProGetAssembly, RequiredProGetVersion(\"99.0\")]");
             File.WriteAllText(Path.Combine(extensions, "Broken.progetx"), "not a zip");
 
             ExtensionsManager.Initialize(extensions, Path.Combine(root, "temp"));
@@ -52,6 +48,8 @@ namespace TestExt
             var loaded = ExtensionsManager.GetExtensions().ToList();
             Assert.True(loaded.Single(e => e.Path.EndsWith("TestExt.progetx")).LoadResult.Loaded);
             Assert.False(loaded.Single(e => e.Path.EndsWith("Broken.progetx")).LoadResult.Loaded);
+            Assert.IsType<MissingExtensionAttributeException>(loaded.Single(e => e.Path.EndsWith("Unmarked.progetx")).LoadResult.LoadExceptions.Single());
+            Assert.IsType<ExtensionNotSupportedException>(loaded.Single(e => e.Path.EndsWith("TooNew.progetx")).LoadResult.LoadExceptions.Single());
 
             var components = ExtensionsManager.GetAllComponents().ToList();
             Assert.Equal(new[] { "Listed", "Masking" }, components.Select(c => c.Name).OrderBy(n => n));
@@ -60,6 +58,16 @@ namespace TestExt
             var masked = Persistence.DeserializeFromPersistedObjectXml("<Old.Component Assembly=\"OldExtension\"><Properties /></Old.Component>");
             Assert.Equal("TestExt.MaskingComponent", masked.GetType().FullName);
             Assert.StartsWith("<Old.Component Assembly=\"OldExtension\"", Persistence.SerializeToPersistedObjectXml(masked));
+        }
+
+        private static void BuildExtension(string root, string name, string assemblyAttributes)
+        {
+            var build = Path.Combine(root, name);
+            Directory.CreateDirectory(build);
+            var options = new CompilerParameters(new[] { "System.dll", typeof(IExtensible).Assembly.Location }, Path.Combine(build, name + ".dll"));
+            var results = new CSharpCodeProvider().CompileAssemblyFromSource(options, Source.Replace("{0}", assemblyAttributes));
+            Assert.DoesNotContain(results.Errors.Cast<CompilerError>(), e => !e.IsWarning);
+            ZipFile.CreateFromDirectory(build, Path.Combine(root, "extensions", name + ".progetx"));
         }
     }
 }
