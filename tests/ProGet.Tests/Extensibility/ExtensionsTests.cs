@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -54,6 +55,8 @@ namespace TestExt
             var components = ExtensionsManager.GetAllComponents().ToList();
             Assert.Equal(new[] { "Listed", "Masking" }, components.Select(c => c.Name).OrderBy(n => n));
             Assert.All(components, c => Assert.Equal("A test component.", c.Description));
+            var byProperties = typeof(ExtensionsManager).GetMethod("GetComponentsByProperties").MakeGenericMethod(components[0].Properties.GetType()).Invoke(null, null);
+            Assert.Equal(2, ((IEnumerable<ExtensionComponent>)byProperties).Count());
 
             var masked = Persistence.DeserializeFromPersistedObjectXml("<Old.Component Assembly=\"OldExtension\"><Properties /></Old.Component>");
             Assert.Equal("TestExt.MaskingComponent", masked.GetType().FullName);
