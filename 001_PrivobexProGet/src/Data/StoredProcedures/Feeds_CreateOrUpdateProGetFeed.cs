@@ -22,6 +22,7 @@ namespace Privobex.ProGet.Data.StoredProcedures
 			this.DropPath_Text = DropPath_Text;
 		}
 
+		[Obsolete("This method is only for API compatibility and will be removed in a future version. Use Feeds_CreateFeed instead.", true)]
 		public System.Nullable<Int32> Execute()
 		{
 			return DB.Feeds_CreateOrUpdateProGetFeed(Feed_Id, Feed_Name, Feed_Description, Active_Indicator, Cache_Connectors_Indicator, DropPath_Text);

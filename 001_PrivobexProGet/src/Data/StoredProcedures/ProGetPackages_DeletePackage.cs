@@ -20,7 +20,7 @@ namespace Privobex.ProGet.Data.StoredProcedures
 
 		public void Execute()
 		{
-			DB.ProGetPackages_DeletePackage(Feed_Id, Group_Name, Package_Name, Version_Text);
+			DB.ProGetPackages_DeletePackage(Feed_Id, Group_Name, Package_Name, Version_Text, null);
 		}
 	}
 }

@@ -20,12 +20,12 @@ namespace Privobex.ProGet.Data.StoredProcedures
 			this.Version_Text = Version_Text;
 		}
 
-		public IList<ProGetPackageVersions> Execute()
+		public IList<ProGetPackageVersions_Extended> Execute()
 		{
 			return DB.ProGetPackages_GetPackageVersions(Feed_Id, Group_Name, Package_Name, Version_Text);
 		}
 
-		public IEnumerable<ProGetPackageVersions> Enumerate()
+		public IEnumerable<ProGetPackageVersions_Extended> Enumerate()
 		{
 			DB.Context context = new DB.Context();
 			return context.ProGetPackages_GetPackageVersions(Feed_Id, Group_Name, Package_Name, Version_Text);

@@ -399,9 +399,9 @@ namespace Privobex.ProGet.Data.StoredProcedures
         /// <summary>
         /// Executes the stored procedure and returns the result.
         /// </summary>
-        public Tables.LogMessages Execute()
+        public Tables.LogMessages_Extended Execute()
         {
-            return this.ExecuteDataTable().AsStrongTyped<Tables.LogMessages>().FirstOrDefault();
+            return this.ExecuteDataTable().AsStrongTyped<Tables.LogMessages_Extended>().FirstOrDefault();
         }
     }
     /// <summary>
@@ -425,17 +425,17 @@ namespace Privobex.ProGet.Data.StoredProcedures
         /// <summary>
         /// Executes the stored procedure and returns the result.
         /// </summary>
-        public IEnumerable<Tables.LogMessages> Execute()
+        public IEnumerable<Tables.LogMessages_Extended> Execute()
         {
-            return this.ExecuteDataTable().AsStrongTyped<Tables.LogMessages>();
+            return this.ExecuteDataTable().AsStrongTyped<Tables.LogMessages_Extended>();
         }
 
         /// <summary>
         /// Executes the stored procedure and returns the result.
         /// </summary>
-        public IEnumerable<Tables.LogMessages> Enumerate()
+        public IEnumerable<Tables.LogMessages_Extended> Enumerate()
         {
-            return this.ExecuteDataReader<Tables.LogMessages>();
+            return this.ExecuteDataReader<Tables.LogMessages_Extended>();
         }
     }
     /// <summary>
