@@ -17,6 +17,7 @@ using Privobex.ProGet.Data;
 using Privobex.ProGet.Data.Tables;
 using Privobex.NuGet.Packages;
 using Privobex.ProGet.Feeds.NuGet;
+using NuGetFeed = Privobex.NuGet.Packages.NuGetFeed;
 
 namespace Privobex.ProGet.Packages
 {
