@@ -12,6 +12,7 @@ using Privobex.Diagnostics;
 using Privobex.ProGet.Data;
 using Privobex.ProGet.Data.Domains;
 using Privobex.ProGet.Data.Tables;
+using Privobex.ProGet.Extensibility;
 using Privobex.ProGet.Extensibility.Adapters;
 using Privobex.ProGet.Extensibility.PackageAccessRules;
 using Privobex.ProGet.Extensibility.PackageFilters;
@@ -163,7 +164,7 @@ namespace Privobex.ProGet.Feeds
         /// <returns>Feed with the specified ID or null.</returns>
         public static Feed GetFeed(int feedId)
         {
-            var dbFeed = DB.Feeds_GetFeed(feedId: feedId);
+            var dbFeed = DB.Feeds_GetFeed(Feed_Id: feedId);
             if (dbFeed == null)
                 return null;
 
@@ -176,7 +177,7 @@ namespace Privobex.ProGet.Feeds
         /// <returns>Feed with the specified name or null.</returns>
         public static Feed GetFeed(string feedName)
         {
-            var dbFeed = DB.Feeds_GetFeed(feedName: feedName);
+            var dbFeed = DB.Feeds_GetFeed(Feed_Name: feedName);
             if (dbFeed == null)
                 return null;
 
@@ -260,7 +261,7 @@ namespace Privobex.ProGet.Feeds
             if (this.getConnectors.IsValueCreated)
             {
                 foreach (var connector in this.getConnectors.Value)
-                    connector.Dispose();
+                    ((IDisposable)connector).Dispose();
             }
 
             if (this.getPackageStore.IsValueCreated)
