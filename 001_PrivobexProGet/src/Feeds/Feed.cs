@@ -244,6 +244,18 @@ namespace Privobex.ProGet.Feeds
             );
         }
 
+        /// <summary>
+        /// Returns the access policy of the feed's package access rules for the specified package.
+        /// </summary>
+        internal async Task<Extensibility.PackageAccessRules.PackageAccessPolicy> GetPackageAccessPolicyAsync(IPackageIdentifier package)
+        {
+            var policies = new List<Extensibility.PackageAccessRules.PackageAccessPolicy>();
+            foreach (var rule in this.PackageAccessRules)
+                policies.Add(await rule.GetPackageAccessPolicyAsync(package).ConfigureAwait(false));
+
+            return new Extensibility.PackageAccessRules.PackageAccessPolicy(policies);
+        }
+
         [EditorBrowsable(EditorBrowsableState.Never)]
         [Obsolete("This method will be removed in a future version.", true)]
         protected virtual void OnMessageLogged(LogMessageEventArgs e)

@@ -12,6 +12,8 @@ using Privobex.NuGet;
 using Privobex.ProGet.Data;
 using Privobex.ProGet.Extensibility;
 using Privobex.ProGet.Extensibility.Adapters;
+using Privobex.ProGet.Extensibility.PackageAccessRules;
+using PackageAccessPolicy = Privobex.ProGet.Extensibility.PackageAccessRules.PackageAccessPolicy;
 using Privobex.ProGet.Extensibility.PackageFilters;
 using Privobex.ProGet.Extensibility.PackageStores;
 using Privobex.ProGet.Feeds;
@@ -32,6 +34,13 @@ namespace ProGet.Tests.Feeds
     public sealed class UpperCaseAdapter : BeforeDownloadPackageAdapter
     {
         public override Stream Adapt(PackageAdapterContext context) => new MemoryStream(Encoding.UTF8.GetBytes(new StreamReader(context.Stream).ReadToEnd().ToUpperInvariant()));
+    }
+
+    public sealed class DenyRule : PackageAccessRule
+    {
+        [Persistent]
+        public string Name { get; set; }
+        public override Task<PackageAccessPolicy> GetPackageAccessPolicyAsync(IPackageIdentifier package) => Task.FromResult(new PackageAccessPolicy(package.Name != this.Name, "denied"));
     }
 
     public class FeedModelTests
@@ -88,11 +97,13 @@ namespace ProGet.Tests.Feeds
         }
 
         [Fact]
-        public void PackageFilterAndAdapterAppliedByFeed()
+        public async Task PackageFilterAdapterAndAccessRulesAppliedByFeed()
         {
             var f = CreateFeed("NuGet");
             DB.FeedPackageFilters_CreateOrUpdatePackageFilter(f.Id, "prefix", Persistence.SerializeToPersistedObjectXml(new PrefixFilter { Prefix = "Good." }));
             DB.FeedAdapters_CreateOrUpdateFeedAdapter(f.Id, null, "upper", "Download", Persistence.SerializeToPersistedObjectXml(new UpperCaseAdapter()));
+            foreach (var denied in new[] { "Good.One", "Good.Two" })
+                DB.FeedPackageAccessRules_CreateOrUpdateRule(f.Id, "deny", Persistence.SerializeToPersistedObjectXml(new DenyRule { Name = denied }));
             using (var feed = Feed.GetFeed(f.Name))
             {
                 var packages = new[] { "Good.One", "Bad.Two" }.Select(n => new NuGetPackage(new NuGetPackagePropertyInfo("Id", n), new NuGetPackagePropertyInfo("Version", SemanticVersion.Parse("1.0.0"))));
@@ -102,6 +113,10 @@ namespace ProGet.Tests.Feeds
                 using (var adapted = feed.GetAdaptedStream(original, feed.BeforeDownloadAdapters))
                     Assert.Equal("ABC", new StreamReader(adapted).ReadToEnd());
                 Assert.False(original.CanRead);
+
+                var policies = await Task.WhenAll(packages.Select(feed.GetPackageAccessPolicyAsync));
+                Assert.Equal(new[] { false, true }, policies.Select(p => p.CanDownload));
+                Assert.Equal("denied denied", policies[0].Description);
             }
         }
 
