@@ -183,6 +183,12 @@ namespace ProGet.Tests.Feeds
                 Assert.True(changed.Wait(10000));
                 Assert.Equal("Foo", args.Packages.Single().Id);
                 Assert.Equal("1.0.0", store.EnumeratePackages().Single().Version);
+
+                using (var cached = store.CreateInCache("Foo.json"))
+                    cached.WriteByte(1);
+                using (var cached = store.OpenReadFromCache("Foo.json"))
+                    Assert.Equal(1, cached.ReadByte());
+                Assert.Null(store.OpenReadFromCache("../Foo.1.0.0.nupkg"));
             }
         }
 
@@ -205,6 +211,7 @@ namespace ProGet.Tests.Feeds
                 var packages = PackageContext.GetFeedPackageContext(f.Name).Query(new PackageQueryOptions { OrderBy = "Id" }).ToList();
                 Assert.Equal(new[] { "Local 1.0.0", "Remote 2.0.0" }, packages.Select(p => p.Id + " " + p.Version).OrderBy(s => s));
             }
+            Assert.Throws<ArgumentException>(() => PackageContext.GetFeedPackageContext(f.Name + "x"));
         }
     }
 }
