@@ -124,6 +124,7 @@ namespace ProGet.Tests.Feeds
         public async Task PackageStoredListedAndDeletedThroughFeedStore()
         {
             var f = CreateFeed("NuGet");
+            DB.Feeds_SetFeedProperty(f.Id, PackageStoreConfiguration_Xml: Persistence.SerializeToPersistedObjectXml(new DefaultPackageStore(f.Dir + "-configured")));
             var id = new PackageStorePackageId(null, "Foo", "1.0.0");
             using (var feed = Feed.GetFeed(f.Name))
             {
@@ -132,6 +133,7 @@ namespace ProGet.Tests.Feeds
                     stream.Write(Nupkg("Foo", "1.0.0"), 0, 10);
 
                 Assert.Equal("Foo.1.0.0.nupkg", (await store.FileSystem.ListContentsAsync("Foo")).Single().Name);
+                Assert.True(File.Exists(Path.Combine(f.Dir + "-configured", "Foo", "Foo.1.0.0.nupkg")));
                 using (var stream = await store.OpenPackageAsync(id))
                     Assert.Equal(10, stream.Length);
 

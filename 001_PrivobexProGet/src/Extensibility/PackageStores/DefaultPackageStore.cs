@@ -34,6 +34,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         /// <summary>
         /// Gets or sets the root path of the package store.
         /// </summary>
+        [Persistent]
         public string RootPath
         {
             // The cast always succeeds because both constructors assign a DirectoryFileSystem and
