@@ -18,9 +18,10 @@ namespace Privobex.ProGet.OData
             if (string.IsNullOrWhiteSpace(filter))
                 return source;
 
+            // cached per element type too: the same filter compiles to another delegate for each type
             var filterFunction = (Func<T, bool>)cachedExpressions.GetOrAdd(
-                filter,
-                f => BuildFilterDelegate<T>(f)
+                typeof(T).AssemblyQualifiedName + "|" + filter,
+                f => BuildFilterDelegate<T>(filter)
             );
 
             return source.Where(filterFunction);

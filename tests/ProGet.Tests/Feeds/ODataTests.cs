@@ -80,6 +80,8 @@ namespace ProGet.Tests.Feeds
         {
             var ids = Packages().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i);
             Assert.Equal(expected, string.Join(" ", ids));
+            // the same filter over another element type
+            Assert.Equal(expected, string.Join(" ", Packages().Cast<NuGetPackage>().ToList().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i)));
         }
 
         [Fact]
