@@ -3,8 +3,8 @@ using Privobex.Data;
 
 namespace Privobex.ProGet.Data
 {
-    // Rows of the older data generation that the newer Tables do not have; columns as in TableDefs
-    // or, where TableDefs has none, as their callers read them.
+    // Rows of the older data generation that the newer Tables do not have (a row they hold under
+    // another name derives from it); columns as in TableDefs or, where TableDefs has none, as their callers read them.
     namespace Tables
     {
         public class FeedLicenseUrls
@@ -38,24 +38,7 @@ namespace Privobex.ProGet.Data
             public String Allow_Indicator { get; set; }
             public String Rule_Text { get; set; }
         }
-        public class Connectors_Extended
-        {
-            public Int32 Connector_Id { get; set; }
-            public String Connector_Name { get; set; }
-            public String Connector_Url { get; set; }
-            public String FeedType_Name { get; set; }
-            public String User_Name { get; set; }
-            public Byte[] Password_Bytes { get; set; }
-            public Int32 Timeout_Period { get; set; }
-            public String Filter_Csv { get; set; }
-            public DateTime? IndexUpdated_Date { get; set; }
-            public String Status_Code { get; set; }
-            public Int64? Package_Count { get; set; }
-            public DateTime? LastTest_Date { get; set; }
-            public YNIndicator MetadataCache_Enabled_Indicator { get; set; }
-            public Int32 MetadataCache_Minutes { get; set; }
-            public Int32 MetadataCache_Count { get; set; }
-        }
+        public class Connectors_Extended : Connectors { }
         public class DeploymentStepParameters_Extended
         {
             public Int32 DeploymentStep_Id { get; set; }
@@ -125,15 +108,7 @@ namespace Privobex.ProGet.Data
             public String Detail_Name { get; set; }
             public String Detail_Value { get; set; }
         }
-        public class EventOccurences
-        {
-            public Int32 EventOccurrence_Id { get; set; }
-            public String Event_Code { get; set; }
-            public String User_Name { get; set; }
-            public DateTime Occurrence_Date { get; set; }
-            public Int32? Feed_Id { get; set; }
-            public String Details_Xml { get; set; }
-        }
+        public class EventOccurences : EventOccurrences { }
         public class FeedDownloadJobs_Extended
         {
             public Int32 Connector_Id { get; set; }
@@ -225,38 +200,8 @@ namespace Privobex.ProGet.Data
             public Int32 Timeout_Period { get; set; }
             public String Filter_Csv { get; set; }
         }
-        public class PackageDeploymentStepParameters_Extended
-        {
-            public Int32 DeploymentStep_Id { get; set; }
-            public String DeploymentStepType_Code { get; set; }
-            public Int32 DeploymentStep_Sequence { get; set; }
-            public Int32 Project_Id { get; set; }
-            public String Package_Name { get; set; }
-            public Int32 Script_Id { get; set; }
-            public String Script_Name { get; set; }
-            public String Parameter_Name { get; set; }
-            public String InputType_Code { get; set; }
-            public String Parameter_Value { get; set; }
-            public String Default_Parameter_Value { get; set; }
-            public String Overridden_Parameter_Value { get; set; }
-            public Int32 Parameter_Sequence_Number { get; set; }
-            public String Parameter_Description_Text { get; set; }
-            public Int32 Feed_Id { get; set; }
-            public String Feed_Name { get; set; }
-        }
-        public class PackageDeploymentSteps_Extended
-        {
-            public Int32 DeploymentStep_Id { get; set; }
-            public String DeploymentStepType_Code { get; set; }
-            public Int32 DeploymentStep_Sequence { get; set; }
-            public Int32 Script_Id { get; set; }
-            public Int32 Feed_Id { get; set; }
-            public Int32 Project_Id { get; set; }
-            public String Package_Name { get; set; }
-            public String Script_Name { get; set; }
-            public String EmbedInPackage_Indicator { get; set; }
-            public String Feed_Name { get; set; }
-        }
+        public class PackageDeploymentStepParameters_Extended : DeploymentStepParameters_Extended { }
+        public class PackageDeploymentSteps_Extended : DeploymentSteps_Extended { }
         public class PackageIndexingErrors_Extended
         {
             public Int32 Feed_Id { get; set; }
@@ -267,101 +212,11 @@ namespace Privobex.ProGet.Data
             public String ErrorMessage_Text { get; set; }
             public Byte[] StackTrace_Bytes { get; set; }
         }
-        public class Packages_Extended
-        {
-            public String Package_Id { get; set; }
-            public String Version_Text { get; set; }
-            public String TargetFrameworks_Text { get; set; }
-            public DateTime Published_Date { get; set; }
-            public Int64 Package_Size { get; set; }
-            public Byte[] PackageHash_Bytes { get; set; }
-            public Byte[] PackageHash_SHA1_Bytes { get; set; }
-            public Int32 Feed_Id { get; set; }
-            public Int32 Version_Download_Count { get; set; }
-            public Int32? Total_Download_Count { get; set; }
-            public Byte[] NuspecFile_Bytes { get; set; }
-            public YNIndicator? Symbols_Indicator { get; set; }
-            public YNIndicator? Source_Indicator { get; set; }
-            public YNIndicator Cached_Indicator { get; set; }
-            public String Feed_Name { get; set; }
-            public String Feed_Description { get; set; }
-            public String FeedType_Name { get; set; }
-            public YNIndicator? Prerelease_Indicator { get; set; }
-            public YNIndicator Listed_Indicator { get; set; }
-            public DateTime? LastDownloaded_Date { get; set; }
-            public YNIndicator LatestAbsoluteVersion_Indicator { get; set; }
-            public YNIndicator LatestStableVersion_Indicator { get; set; }
-        }
-        public class Packages_Latest
-        {
-            public Int32 Feed_Id { get; set; }
-            public String Package_Id { get; set; }
-            public String Version_Text { get; set; }
-            public String TargetFrameworks_Text { get; set; }
-            public DateTime Published_Date { get; set; }
-            public Int64 Package_Size { get; set; }
-            public Byte[] NuspecFile_Bytes { get; set; }
-            public Byte[] PackageHash_Bytes { get; set; }
-            public Byte[] PackageHash_SHA1_Bytes { get; set; }
-            public YNIndicator? Symbols_Indicator { get; set; }
-            public YNIndicator? Source_Indicator { get; set; }
-            public YNIndicator Cached_Indicator { get; set; }
-            public YNIndicator? Prerelease_Indicator { get; set; }
-            public DateTime? LastDownloaded_Date { get; set; }
-            public Int32 Version_Download_Count { get; set; }
-            public Int32? Total_Download_Count { get; set; }
-        }
-        public class Packages_LatestStable
-        {
-            public Int32 Feed_Id { get; set; }
-            public String Package_Id { get; set; }
-            public String Version_Text { get; set; }
-            public String TargetFrameworks_Text { get; set; }
-            public DateTime Published_Date { get; set; }
-            public Int64 Package_Size { get; set; }
-            public Byte[] NuspecFile_Bytes { get; set; }
-            public Byte[] PackageHash_Bytes { get; set; }
-            public Byte[] PackageHash_SHA1_Bytes { get; set; }
-            public YNIndicator? Symbols_Indicator { get; set; }
-            public YNIndicator? Source_Indicator { get; set; }
-            public YNIndicator Cached_Indicator { get; set; }
-            public DateTime? LastDownloaded_Date { get; set; }
-            public YNIndicator LatestAbsoluteVersion_Indicator { get; set; }
-            public Int32 Version_Download_Count { get; set; }
-            public Int32? Total_Download_Count { get; set; }
-        }
-        public class ProjectDeploymentStepParameters_Extended
-        {
-            public Int32 DeploymentStep_Id { get; set; }
-            public String DeploymentStepType_Code { get; set; }
-            public Int32 DeploymentStep_Sequence { get; set; }
-            public Int32 Project_Id { get; set; }
-            public String Package_Name { get; set; }
-            public Int32 Script_Id { get; set; }
-            public String Script_Name { get; set; }
-            public String Parameter_Name { get; set; }
-            public String InputType_Code { get; set; }
-            public String Parameter_Value { get; set; }
-            public String Default_Parameter_Value { get; set; }
-            public String Overridden_Parameter_Value { get; set; }
-            public Int32 Parameter_Sequence_Number { get; set; }
-            public String Parameter_Description_Text { get; set; }
-            public Int32 Feed_Id { get; set; }
-            public String Feed_Name { get; set; }
-        }
-        public class ProjectDeploymentSteps_Extended
-        {
-            public Int32 DeploymentStep_Id { get; set; }
-            public String DeploymentStepType_Code { get; set; }
-            public Int32 DeploymentStep_Sequence { get; set; }
-            public Int32 Script_Id { get; set; }
-            public Int32 Feed_Id { get; set; }
-            public Int32 Project_Id { get; set; }
-            public String Package_Name { get; set; }
-            public String Script_Name { get; set; }
-            public String EmbedInPackage_Indicator { get; set; }
-            public String Feed_Name { get; set; }
-        }
+        public class Packages_Extended : NuGetPackages_Extended { }
+        public class Packages_Latest : NuGetPackages_Latest { }
+        public class Packages_LatestStable : NuGetPackages_LatestStable { }
+        public class ProjectDeploymentStepParameters_Extended : DeploymentStepParameters_Extended { }
+        public class ProjectDeploymentSteps_Extended : DeploymentSteps_Extended { }
         public class ProjectEnvironments_Extended
         {
             public Int32 Project_Id { get; set; }
@@ -469,16 +324,7 @@ namespace Privobex.ProGet.Data
             public Byte[] EncryptedPassword_Bytes { get; set; }
             public String ChocolateyBin_Path { get; set; }
         }
-        public class Symbols
-        {
-            public Int32 Feed_Id { get; set; }
-            public Byte[] Symbol_Id { get; set; }
-            public String SymbolFileName_Text { get; set; }
-            public Int32 Symbol_Age { get; set; }
-            public String Package_Id { get; set; }
-            public String Package_Version_Text { get; set; }
-            public String Package_SymbolFilePath_Text { get; set; }
-        }
+        public class Symbols : NuGetPackageSymbols { }
         public class UniqueServerTargets
         {
             public String Server_Target { get; set; }

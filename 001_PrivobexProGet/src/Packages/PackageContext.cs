@@ -45,7 +45,7 @@ namespace Privobex.ProGet.Packages
         /// </summary>
         private List<IPackageSource<ProGetFeedPackage>> galleries;
         /// <summary>
-        /// The feed's license URL list stands in no procedure of the current schema, so no URL limits the sources.
+        /// The current schema holds licence rules (LicenseRules_*), not a feed's license URL list, so no URL limits the sources.
         /// </summary>
         private static readonly FeedLicenseUrls[] NoLicenseUrls = new FeedLicenseUrls[0];
         private PackageContext() 

@@ -81,6 +81,5 @@ namespace Privobex.NuGet
         public bool Equals(FrameworkIdentifier other) => other != null && this.Name == other.Name && this.Version == other.Version && this.Profile == other.Profile;
         public override bool Equals(object obj) => this.Equals(obj as FrameworkIdentifier);
         public override int GetHashCode() => this.Name.GetHashCode() ^ this.Version.GetHashCode();
-        public override string ToString() => this.Name + this.Version.ToString().Replace(".", string.Empty) + (this.Profile.Length > 0 ? "-" + this.Profile : string.Empty);
     }
 }

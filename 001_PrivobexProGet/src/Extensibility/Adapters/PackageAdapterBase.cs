@@ -13,8 +13,8 @@ namespace Privobex.ProGet.Extensibility.Adapters
         }
 
         /// <summary>
-        /// Returns the adapted package stream (null keeps the current one); an adapter that returns or wraps the
-        /// context's stream acquires it first.
+        /// Returns the adapted package stream (null keeps the current one); an adapter that keeps, returns or wraps
+        /// the context's stream acquires it first.
         /// </summary>
         public abstract Stream Adapt(PackageAdapterContext context);
     }

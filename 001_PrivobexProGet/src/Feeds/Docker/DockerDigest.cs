@@ -42,19 +42,16 @@ namespace Privobex.ProGet.Feeds.Docker
     }
 
     /// <summary>
-    /// An error reported by the Docker registry API, with its error code.
+    /// An error reported by the Docker registry API.
     /// </summary>
     public sealed class DockerException : Exception
     {
-        private DockerException(string code, string message)
+        private DockerException(string message)
             : base(message)
         {
-            this.Code = code;
         }
 
-        public string Code { get; }
-
-        public static DockerException BlobUploadUnknown(string message) => new DockerException("BLOB_UPLOAD_UNKNOWN", message);
+        public static DockerException BlobUploadUnknown(string message) => new DockerException(message);
     }
 
     /// <summary>
