@@ -36,7 +36,6 @@ namespace Privobex.ProGet.Packages
 
         public RemotePackageSource(int connectorId, IEnumerable<FeedLicenseUrls> licenseUrls)
         {
-            // The table names given here must match the ones read below.
             var connector = DB.Connectors_GetConnector(connectorId);
 
             // An unknown connector id throws instead of producing an unfiltered source.

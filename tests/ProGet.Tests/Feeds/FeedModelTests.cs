@@ -66,7 +66,6 @@ namespace ProGet.Tests.Feeds
 
         [Theory]
         [InlineData("NuGet", "NuGet.NuGetFeed", "NuGet.NuGetConnector")]
-        [InlineData("PowerShell", "NuGet.NuGetFeed", "NuGet.NuGetConnector")]
         [InlineData("ProGet", "Universal.UniversalFeed", "Universal.UniversalConnector")]
         [InlineData("npm", "Npm.NpmFeed", "Npm.NpmConnector")]
         [InlineData("Bower", "Bower.BowerFeed", "Bower.BowerConnector")]

@@ -20,14 +20,13 @@ namespace ProGet.Tests.Feeds
 {
     public class PackageFormatTests
     {
-        internal static string BuildPackage(string id, string version, string title = null)
+        private static string BuildPackage(string id, string version)
         {
             var fileName = Path.Combine(Path.GetTempPath(), id + "." + version + "." + Guid.NewGuid().ToString("N") + ".nupkg");
             SimplePackageBuilder.CreatePackage(fileName, Encoding.ASCII.GetBytes("MZ assembly"), id + ".dll", new PackageCreationInfo
             {
                 Identifier = id,
                 Version = version,
-                Title = title,
                 Creator = "Ann, Bob",
                 Keywords = "tools test",
                 FrameworkVersion = "net45"
