@@ -1,6 +1,5 @@
 // Stand-in for the framework's Privobex.PrivobexLib: facts about the running platform and shared instances.
 using System;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -13,7 +12,5 @@ namespace Privobex
         /// <summary>UTF-8 without a byte order mark.</summary>
         public static readonly UTF8Encoding UTF8Encoding = new UTF8Encoding(false);
         public static readonly Task NullTask = Task.FromResult<object>(null);
-
-        public static AssemblyName GetName() => typeof(PrivobexLib).Assembly.GetName();
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the framework's Privobex.Configuration: a configuration class reads and writes its
-// values, under its scope, through the source the subclass supplies.
+// Stand-in for the framework's Privobex.Configuration: the base of a configuration class under a
+// scope, and the source its subclass supplies for reading and writing values.
 using Privobex.Configuration.Sources;
 
 namespace Privobex.Configuration
@@ -8,10 +8,7 @@ namespace Privobex.Configuration
     {
         protected Config(string scope)
         {
-            this.Scope = scope;
         }
-
-        public string Scope { get; }
 
         protected abstract IConfigSource GetConfigSource();
     }

@@ -51,12 +51,6 @@ namespace Privobex.Data
             this.transaction.Dispose();
             this.transaction = null;
         }
-        public void RollbackTransaction()
-        {
-            this.transaction.Rollback();
-            this.transaction.Dispose();
-            this.transaction = null;
-        }
 
         protected void ExecuteNonQuery(string storedProcName, GenericDbParameter[] parameters)
         {

@@ -1,6 +1,5 @@
 // Stand-in for the framework's Privobex.IO helpers: directory, file and path operations on the
 // local file system, and the slim file/directory records they return.
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -12,13 +11,9 @@ namespace Privobex.IO
         protected SlimFileSystemInfo(FileSystemInfo info)
         {
             this.Name = info.Name;
-            this.FullName = info.FullName;
-            this.LastWriteTimeUtc = info.LastWriteTimeUtc;
         }
 
         public string Name { get; }
-        public string FullName { get; }
-        public DateTime LastWriteTimeUtc { get; }
     }
 
     public sealed class SlimFileInfo : SlimFileSystemInfo
