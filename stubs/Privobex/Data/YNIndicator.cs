@@ -28,8 +28,6 @@ namespace Privobex.Data
         public static implicit operator string(YNIndicator yn) => yn.value ? "Y" : "N";
         public static explicit operator YNIndicator(string s) => TryParse(s) ?? throw new FormatException($"\"{s}\" is not a Y/N indicator.");
         public static implicit operator bool(YNIndicator yn) => yn.value;
-        public static implicit operator YNIndicator(bool b) => new YNIndicator(b);
-        public static YNIndicator operator !(YNIndicator yn) => new YNIndicator(!yn.value);
         public static bool operator ==(YNIndicator a, YNIndicator b) => a.value == b.value;
         public static bool operator !=(YNIndicator a, YNIndicator b) => a.value != b.value;
 
