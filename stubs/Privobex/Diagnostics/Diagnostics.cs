@@ -1,6 +1,5 @@
 // Stand-in for the framework's Privobex.Diagnostics: message levels, messages, messengers, log sinks
 // and the static Logger that hands each message to every registered messenger.
-using System;
 using System.Collections.Generic;
 
 namespace Privobex.Diagnostics
@@ -43,9 +42,6 @@ namespace Privobex.Diagnostics
         /// </summary>
         public static void AddMessenger(IMessenger messenger)
         {
-            if (messenger == null)
-                throw new ArgumentNullException(nameof(messenger));
-
             messenger.Initialize();
             lock (messengers)
             {
@@ -60,9 +56,6 @@ namespace Privobex.Diagnostics
 
         public static void Log(IMessage message, IMessage template)
         {
-            if (message == null)
-                throw new ArgumentNullException(nameof(message));
-
             Log(message.Level, message.Message, message.Category ?? template?.Category, message.Details ?? template?.Details, message.ContextData ?? template?.ContextData);
         }
         public static void Log(MessageLevel level, string message, string category = null, string details = null, object contextData = null)
