@@ -14,7 +14,9 @@ namespace Privobex.ProGet.Setup
     {
         public InstallSettings()
         {
-            this.TargetPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "ProGet");
+            // Mono on Linux has no Program Files folder (an empty path); there programs go in /opt.
+            var programFiles = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
+            this.TargetPath = Path.Combine(programFiles.Length == 0 ? "/opt" : programFiles, "ProGet");
             this.UserAccount = "LocalSystem";
             this.Port = 81;
         }

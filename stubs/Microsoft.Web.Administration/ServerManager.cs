@@ -13,8 +13,8 @@ using System.Xml.Linq;
 
 namespace Microsoft.Web.Administration
 {
-    public enum ManagedPipelineMode { Integrated, Classic }
-    public enum ProcessModelIdentityType { LocalSystem, LocalService, NetworkService, SpecificUser, ApplicationPoolIdentity }
+    public enum ManagedPipelineMode { Integrated }
+    public enum ProcessModelIdentityType { LocalSystem, LocalService, NetworkService, SpecificUser }
 
     public sealed class ServerManager : IDisposable
     {
@@ -120,8 +120,7 @@ namespace Microsoft.Web.Administration
         public Site Add(string name, string physicalPath, int port)
         {
             var site = this.AddElement(name);
-            var id = this.element.Elements("site").Select(e => (int?)e.Attribute("id") ?? 0).Max() + 1;
-            site.Add(new XAttribute("id", id), new XAttribute("physicalPath", physicalPath),
+            site.Add(new XAttribute("physicalPath", physicalPath),
                 new XElement("bindings", new XElement("binding", new XAttribute("protocol", "http"), new XAttribute("bindingInformation", "*:" + port + ":"))));
             return new Site(site);
         }
@@ -144,12 +143,10 @@ namespace Microsoft.Web.Administration
         public string Name { get { return (string)this.Element.Attribute("name"); } }
         public ManagedPipelineMode ManagedPipelineMode
         {
-            get { return (ManagedPipelineMode)Enum.Parse(typeof(ManagedPipelineMode), (string)this.Element.Attribute("managedPipelineMode") ?? "Integrated"); }
             set { this.Element.SetAttributeValue("managedPipelineMode", value); }
         }
         public string ManagedRuntimeVersion
         {
-            get { return (string)this.Element.Attribute("managedRuntimeVersion"); }
             set { this.Element.SetAttributeValue("managedRuntimeVersion", value); }
         }
         public ApplicationPoolProcessModel ProcessModel { get; private set; }
@@ -166,22 +163,18 @@ namespace Microsoft.Web.Administration
 
         public TimeSpan IdleTimeout
         {
-            get { return TimeSpan.Parse((string)this.element.Attribute("idleTimeout") ?? "00:20:00"); }
             set { this.element.SetAttributeValue("idleTimeout", value.ToString()); }
         }
         public ProcessModelIdentityType IdentityType
         {
-            get { return (ProcessModelIdentityType)Enum.Parse(typeof(ProcessModelIdentityType), (string)this.element.Attribute("identityType") ?? "ApplicationPoolIdentity"); }
             set { this.element.SetAttributeValue("identityType", value); }
         }
         public string UserName
         {
-            get { return (string)this.element.Attribute("userName"); }
             set { this.element.SetAttributeValue("userName", value); }
         }
         public string Password
         {
-            get { return (string)this.element.Attribute("password"); }
             set { this.element.SetAttributeValue("password", value); }
         }
     }
@@ -215,7 +208,6 @@ namespace Microsoft.Web.Administration
 
         public string ApplicationPoolName
         {
-            get { return (string)this.element.Attribute("applicationPool"); }
             set { this.element.SetAttributeValue("applicationPool", value); }
         }
     }

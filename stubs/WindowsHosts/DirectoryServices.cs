@@ -163,11 +163,9 @@ namespace System.DirectoryServices.ActiveDirectory
     {
         public DirectoryContext(DirectoryContextType contextType, string name)
         {
-            this.ContextType = contextType;
             this.Name = name;
         }
 
-        public DirectoryContextType ContextType { get; private set; }
         public string Name { get; private set; }
     }
 

@@ -42,8 +42,7 @@ namespace System.Management
                 {
                     { "Name", f[0] },
                     { "FullName", f[4].Split(',')[0] },
-                    { "Domain", Environment.MachineName },
-                    { "LocalAccount", true }
+                    { "Domain", Environment.MachineName }
                 }));
 
             if (m.Groups[2].Success)
@@ -61,8 +60,6 @@ namespace System.Management
         {
             this.items = items;
         }
-
-        public int Count { get { return this.items.Count; } }
 
         public IEnumerator GetEnumerator()
         {

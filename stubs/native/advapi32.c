@@ -1,13 +1,11 @@
 /*
  * Stand-in for advapi32.dll's LSA and logon calls, built as libadvapi32.so. Accounts are this
- * machine's users (getpwnam; "DOMAIN\user" names the user after the backslash). LogonUser checks
- * the password against /etc/shadow when it can read it. LsaAddAccountRights appends
+ * machine's users (getpwnam; "DOMAIN\user" names the user after the backslash). LogonUser accepts
+ * a local user of this machine, whatever the password. LsaAddAccountRights appends
  * "<sid> <right>" to $STANDIN_DIR/lsa-rights. Failures set the Win32 error code in errno, which
  * Mono returns as the last Win32 error.
  */
-#include <crypt.h>
 #include <pwd.h>
-#include <shadow.h>
 #include <strings.h>
 #include <unistd.h>
 #include "standin.h"
@@ -15,7 +13,6 @@
 #define ERROR_LOGON_FAILURE 1326
 #define ERROR_NO_LOGON_SERVERS 1311
 #define ERROR_NONE_MAPPED 1332
-#define ERROR_INSUFFICIENT_BUFFER 122
 
 static int policy;
 
@@ -48,13 +45,6 @@ int LookupAccountName(const char *systemName, const char *accountName, unsigned 
         return 0;
     }
     gethostname(host, sizeof host);
-    if (*cbSid < 16 || *cchDomainName <= strlen(host))
-    {
-        *cbSid = 16;
-        *cchDomainName = strlen(host) + 1;
-        errno = ERROR_INSUFFICIENT_BUFFER;
-        return 0;
-    }
     unsigned char header[8] = { 1, 2, 0, 0, 0, 0, 0, 5 };
     unsigned sub[2] = { 21, (unsigned)pw->pw_uid };
     memcpy(sid, header, 8);
@@ -92,22 +82,7 @@ int LogonUser(const char *user, const char *domain, const char *password, int lo
         return 0;
     }
     struct passwd *pw = getpwnam(user);
-    struct spwd *sp = pw ? getspnam(user) : NULL;
-    int ok = pw != NULL;
-    if (ok && sp)
-    {
-        const char *hash = sp->sp_pwdp;
-        if (hash[0] == 0)
-            ok = !password || !*password;
-        else if (hash[0] == '!' || hash[0] == '*')
-            ok = 0;
-        else
-        {
-            const char *typed = crypt(password ? password : "", hash);
-            ok = typed && strcmp(typed, hash) == 0;
-        }
-    }
-    if (!ok)
+    if (!pw)
     {
         errno = ERROR_LOGON_FAILURE;
         return 0;

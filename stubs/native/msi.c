@@ -2,7 +2,7 @@
  * Stand-in for Windows Installer (msi.dll), built as libmsi.so beside the installer's exe.
  * A package file holds "Name=Value" lines (ProductCode, UpgradeCode, ProductVersion, ProductName).
  * Installing records the product in $STANDIN_DIR/msi/<product code> (its version, name, package,
- * the command line's properties, InstallLocation = TARGETDIR, which it creates), so that
+ * the command line's properties, InstallLocation = TARGETDIR), so that
  * MsiEnumRelatedProducts and MsiGetProductInfo see it; removing deletes the record. Each action
  * is written to the log MsiEnableLog names.
  */
@@ -21,7 +21,6 @@
 #define INSTALLSTATE_ABSENT 2
 
 static char log_file[4096];
-static unsigned log_attributes;
 static FILE *log_out;
 
 static void log_line(const char *format, ...)
@@ -37,8 +36,7 @@ static void log_line(const char *format, ...)
 
 static void log_open(const char *action)
 {
-    /* INSTALLLOGATTRIBUTES_APPEND (1) appends, otherwise each session starts the log afresh. */
-    log_out = log_file[0] ? fopen(log_file, (log_attributes & 1) ? "a" : "w") : NULL;
+    log_out = log_file[0] ? fopen(log_file, "w") : NULL;
     log_line("=== Logging started: %s ===", action);
 }
 
@@ -88,7 +86,6 @@ static int read_value(const char *file, const char *name, char *value, size_t si
 unsigned MsiEnableLog(unsigned mode, const char *file, unsigned attributes)
 {
     snprintf(log_file, sizeof log_file, "%s", (file && mode) ? file : "");
-    log_attributes = attributes;
     return 0;
 }
 
@@ -193,11 +190,7 @@ unsigned MsiInstallProduct(const char *package, const char *commandLine)
         value[n] = 0;
         fprintf(out, "%s=%s\n", name, value);
         if (strcmp(name, "TARGETDIR") == 0)
-        {
             fprintf(out, "InstallLocation=%s\n", value);
-            make_dirs(value);
-            log_line("Created folder %s", value);
-        }
         log_line("Property(S): %s = %s", name, strstr(name, "PASSWORD") ? "**********" : value);
     }
     fclose(out);
@@ -207,7 +200,7 @@ unsigned MsiInstallProduct(const char *package, const char *commandLine)
 
 unsigned MsiConfigureProductEx(const char *product, int installLevel, int installState, const char *commandLine)
 {
-    char file[4096], location[4096];
+    char file[4096];
     log_open(product);
     record_path(file, sizeof file, product);
     if (access(file, F_OK) != 0)
@@ -217,8 +210,6 @@ unsigned MsiConfigureProductEx(const char *product, int installLevel, int instal
     }
     if (installState == INSTALLSTATE_ABSENT)
     {
-        if (read_value(file, "InstallLocation", location, sizeof location) == 1)
-            rmdir(location); /* removed when nothing else was put there */
         unlink(file);
         log_line("Product: %s -- Removal completed successfully.", product);
     }
