@@ -186,9 +186,9 @@ namespace Privobex.ProGet.Setup
         {
             this.pnlContent = new Panel { Dock = DockStyle.Fill, Padding = new Padding(8) };
             var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
-            this.btnBack = new Button { Name = "btnBack", Text = "< Back", Location = new Point(161, 9), Size = new Size(75, 23) };
-            this.btnNext = new Button { Name = "btnNext", Text = "Next >", Location = new Point(242, 9), Size = new Size(75, 23) };
-            this.btnCancel = new Button { Name = "btnCancel", Text = "Cancel", Location = new Point(329, 9), Size = new Size(75, 23) };
+            this.btnBack = new Button { Name = "btnBack", Text = "< Back", Location = new Point(219, 9), Size = new Size(75, 23) };
+            this.btnNext = new Button { Name = "btnNext", Text = "Next >", Location = new Point(300, 9), Size = new Size(75, 23) };
+            this.btnCancel = new Button { Name = "btnCancel", Text = "Cancel", Location = new Point(387, 9), Size = new Size(75, 23) };
             this.btnBack.Click += new EventHandler(this.btnBack_Click);
             this.btnNext.Click += new EventHandler(this.btnNext_Click);
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
@@ -197,7 +197,7 @@ namespace Privobex.ProGet.Setup
             pnlButtons.Controls.Add(this.btnCancel);
 
             this.AcceptButton = this.btnNext;
-            this.ClientSize = new Size(412, 330);
+            this.ClientSize = new Size(470, 330);
             this.Controls.Add(this.pnlContent);
             this.Controls.Add(new HorizontalLine());
             this.Controls.Add(pnlButtons);

@@ -19,7 +19,7 @@ namespace Privobex.ProGet.Setup.Panels
             this.Size = new Size(394, 248);
             var label1 = new Label { AutoSize = true, Location = new Point(3, 0), Font = new Font("Tahoma", 12F), ForeColor = Color.Navy, Text = "Installation Folder" };
             var label2 = new Label { AutoSize = true, Location = new Point(14, 30), Text = "Choose the folder ProGet is installed in." };
-            this.fpTarget = new FolderPicker { Name = "fpTarget", Location = new Point(17, 50), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
+            this.fpTarget = new FolderPicker { Name = "fpTarget", Location = new Point(17, 50), Height = 23, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             this.fpTarget.TextChanged += (s, e) => this.IsValid = !string.IsNullOrEmpty(this.fpTarget.Text.Trim());
 
             this.Controls.Add(this.fpTarget);
