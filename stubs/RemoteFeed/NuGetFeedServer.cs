@@ -1,6 +1,7 @@
 // Stand-in for a remote NuGet (OData v2) feed that a connector points at: serves the .nupkg files
 // of a folder over HTTP on 127.0.0.1, answering Packages(), Search() and their /$count as the
-// framework's NuGetFeed client asks, with the library's own OData $filter/$orderby parsers.
+// framework's NuGetFeed client asks, with the library's own OData $filter/$orderby parsers and
+// Atom formatter.
 using System;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using System.Xml;
 using System.Xml.Linq;
 using Privobex.ProGet.Feeds.NuGet;
 using Privobex.ProGet.OData;
@@ -18,7 +20,6 @@ namespace RemoteFeed
     public sealed class NuGetFeedServer : IDisposable
     {
         private static readonly XNamespace Atom = "http://www.w3.org/2005/Atom";
-        private static readonly XNamespace D = "http://schemas.microsoft.com/ado/2007/08/dataservices";
         private static readonly XNamespace M = "http://schemas.microsoft.com/ado/2007/08/dataservices/metadata";
         private readonly HttpListener listener = new HttpListener();
         private readonly string folder;
@@ -94,28 +95,18 @@ namespace RemoteFeed
             var total = packages.Count();
             packages = packages.ApplyODataOrderBy(args["$orderby"]).Skip(int.Parse(args["$skip"] ?? "0")).Take(int.Parse(args["$top"] ?? int.MaxValue.ToString()));
 
-            var feed = new XElement(Atom + "feed", new XAttribute(XNamespace.Xmlns + "d", D), new XAttribute(XNamespace.Xmlns + "m", M));
-            if (args["$inlinecount"] == "allpages")
-                feed.Add(new XElement(M + "count", total));
-
-            foreach (var p in packages)
+            // Entries are written by the library's own Atom formatter.
+            var text = new StringBuilder();
+            using (var xml = XmlWriter.Create(text))
             {
-                feed.Add(new XElement(Atom + "entry",
-                    new XElement(Atom + "title", p.Id),
-                    new XElement(Atom + "summary", p.Summary),
-                    new XElement(Atom + "author", new XElement(Atom + "name", string.Join(", ", p.Authors))),
-                    new XElement(Atom + "content", new XAttribute("type", "application/zip"), new XAttribute("src", this.Url + "package/" + p.Id + "/" + p.Version)),
-                    new XElement(M + "properties", p.GetAllProperties().Where(i => i.PropertyValue != null).Select(i => new XElement(D + i.PropertyName, EdmType(i.PropertyValue), i.PropertyValue is DateTime d ? d.ToString("o") : i.PropertyValue is bool b ? (b ? "true" : "false") : i.PropertyValue.ToString())))
-                ));
+                xml.WriteStartElement("feed", Atom.NamespaceName);
+                if (args["$inlinecount"] == "allpages")
+                    xml.WriteElementString("count", M.NamespaceName, total.ToString());
+                PackageAtomFormatter.WriteAtomData(packages, xml, this.Url, "nuget");
+                xml.WriteEndElement();
             }
 
-            return feed.ToString();
-        }
-
-        private static XAttribute EdmType(object value)
-        {
-            var type = value is int ? "Edm.Int32" : value is long ? "Edm.Int64" : value is bool ? "Edm.Boolean" : value is DateTime ? "Edm.DateTime" : null;
-            return type != null ? new XAttribute(M + "type", type) : null;
+            return text.ToString();
         }
     }
 }
