@@ -18,6 +18,7 @@ namespace Privobex.ProGet.Setup
         public static readonly Guid UpgradeCode = new Guid("{6F1C0E52-8A3D-4B7E-9C21-5D4A7B3E9F10}");
         public static readonly string MsiLogFile = Path.Combine(Path.GetTempPath(), "ProGetInstall.log");
         private const string SiteName = "ProGet";
+        private const string AppPoolName = SiteName + "AppPool";
 
         private readonly InstallSettings settings = new InstallSettings();
         private readonly string msiPath;
@@ -60,11 +61,8 @@ namespace Privobex.ProGet.Setup
 
         public static bool Uninstall()
         {
-            if (Detection.IISVersion != null && Detection.IsASPNETInstalled)
-            {
-                IIS.Current.DeleteWebSite(SiteName);
-                IIS.Current.DeleteAppPool(SiteName + "AppPool");
-            }
+            if (HasIis)
+                DeleteWebSite();
 
             Installation.EnableLogging(MsiLogFile);
             try
@@ -88,7 +86,7 @@ namespace Privobex.ProGet.Setup
 
             try
             {
-                var iis = Detection.IISVersion != null && Detection.IsASPNETInstalled;
+                var iis = HasIis;
                 if (iis)
                 {
                     var site = IIS.Current.GetConflictingSite(settings.Port);
@@ -109,10 +107,9 @@ namespace Privobex.ProGet.Setup
 
                 if (iis)
                 {
-                    IIS.Current.DeleteWebSite(SiteName);
-                    IIS.Current.DeleteAppPool(SiteName + "AppPool");
-                    IIS.Current.CreateAppPool(SiteName + "AppPool", settings.UserAccount, settings.Password);
-                    IIS.Current.CreateWebSite(SiteName, Path.Combine(settings.TargetPath, "Web"), SiteName + "AppPool", settings.Port, null);
+                    DeleteWebSite();
+                    IIS.Current.CreateAppPool(AppPoolName, settings.UserAccount, settings.Password);
+                    IIS.Current.CreateWebSite(SiteName, Path.Combine(settings.TargetPath, "Web"), AppPoolName, settings.Port, null);
                 }
 
                 this.completePage.AllowLaunch = iis;
@@ -124,6 +121,17 @@ namespace Privobex.ProGet.Setup
                 InternalLog.LogInformation("Installation failed: " + ex);
                 return ex.Message;
             }
+        }
+
+        /// <summary>
+        /// The web site is set up only where IIS and ASP.NET are both present.
+        /// </summary>
+        private static bool HasIis => Detection.IISVersion != null && Detection.IsASPNETInstalled;
+
+        private static void DeleteWebSite()
+        {
+            IIS.Current.DeleteWebSite(SiteName);
+            IIS.Current.DeleteAppPool(AppPoolName);
         }
 
         private void ShowPanel(SetupPanel panel)
