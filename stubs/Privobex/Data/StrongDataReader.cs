@@ -45,8 +45,6 @@ namespace Privobex.Data
 
         private static PropertyInfo[] GetMap<T>(DbDataReader reader)
         {
-            if (reader.FieldCount == 0)
-                return new PropertyInfo[0];
             var map = new PropertyInfo[reader.FieldCount];
             for (int i = 0; i < map.Length; i++)
                 map[i] = typeof(T).GetProperty(reader.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
