@@ -186,6 +186,9 @@ BEGIN
 	IF "@Feed_Id" IS NULL THEN
 		INSERT INTO "Feeds" ("Feed_Name", "FeedType_Name") VALUES ("@Feed_Name", "@FeedType_Name")
 		RETURNING "Feed_Id" INTO "@Feed_Id";
+		IF "@FeedType_Name" IN ('NuGet', 'Chocolatey', 'Deployment', 'PowerShell') THEN
+			INSERT INTO "NuGetFeeds" VALUES ("@Feed_Id", NULL, 'N', 'N', 'N');
+		END IF;
 	ELSE
 		UPDATE "Feeds" SET "Feed_Name" = coalesce("@Feed_Name", "Feed_Name"), "FeedType_Name" = coalesce("@FeedType_Name", "FeedType_Name")
 		WHERE "Feed_Id" = "@Feed_Id";

@@ -322,8 +322,7 @@ CREATE FUNCTION "ScheduledTasks_GetScheduledTasks"("@Feed_Id" integer DEFAULT NU
 RETURNS TABLE ("ScheduledTask_Id" integer, "ScheduledTaskType_Code" varchar, "Feed_Id" integer, "Feed_Name" varchar, "FeedType_Name" varchar,
 	"Connector_Id" integer, "Connector_Url" varchar, "Connector_Name" varchar, "Connector_FeedType_Name" varchar,
 	"Frequency_Hours" integer, "StartTimeOfDay_Minutes" integer, "EndTimeOfDay_Minutes" integer, "Active_Indicator" char(1), "Feed_Active_Indicator" char(1),
-	"RunImmediately_User" varchar, "Running_Indicator" char(1), "LastExecution_Id" integer, "LastStart_Date" timestamp,
-	"Package_Size" bigint, "Version_Download_Count" integer, "Total_Download_Count" integer)
+	"RunImmediately_User" varchar, "Running_Indicator" char(1), "LastExecution_Id" integer, "LastStart_Date" timestamp)
 LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 BEGIN
@@ -334,8 +333,7 @@ BEGIN
 		t."RunImmediately_User",
 		CASE WHEN EXISTS (SELECT 1 FROM "ScheduledTaskExecutions" s JOIN "Executions" e ON e."Execution_Id" = s."Execution_Id"
 		                   WHERE s."ScheduledTask_Id" = t."ScheduledTask_Id" AND e."EndedOn_Date" IS NULL) THEN 'Y' ELSE 'N' END::char(1),
-		l."Execution_Id", l."StartedOn_Date",
-		0::bigint, 0, NULL::integer
+		l."Execution_Id", l."StartedOn_Date"
 	  FROM "ScheduledTasks" t
 	  LEFT JOIN "Feeds" f ON f."Feed_Id" = t."Feed_Id"
 	  LEFT JOIN "Connectors" c ON c."Connector_Id" = t."Connector_Id"
@@ -671,7 +669,7 @@ BEGIN
 	OPEN feeds FOR
 	SELECT f."Feed_Id", f."Feed_Name", f."FeedType_Name",
 		sum(p."Download_Count")::integer AS "Package_Download_Count",
-		count(DISTINCT (p."Group_Name", p."Package_Name", p."Version_Text"))::integer AS "Package_Count",
+		(count(DISTINCT (p."Group_Name", p."Package_Name", p."Version_Text")) FILTER (WHERE p."Feed_Id" IS NOT NULL))::integer AS "Package_Count",
 		sum(p."Package_Size") FILTER (WHERE p."Cached_Indicator" = 'N')::bigint AS "Feed_Size",
 		sum(p."Package_Size") FILTER (WHERE p."Cached_Indicator" = 'Y')::bigint AS "Cache_Size",
 		f."Active_Indicator"

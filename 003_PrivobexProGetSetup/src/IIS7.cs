@@ -84,6 +84,7 @@ namespace Privobex.ProGet.Setup
             {
                 var appPool = iis.ApplicationPools[name + "AppPool"];
                 appPool.ManagedPipelineMode = ManagedPipelineMode.Integrated;
+                iis.CommitChanges();
             }
         }
 

@@ -110,6 +110,7 @@ namespace Privobex.ProGet.Setup
                     DeleteWebSite();
                     IIS.Current.CreateAppPool(AppPoolName, settings.UserAccount, settings.Password);
                     IIS.Current.CreateWebSite(SiteName, Path.Combine(settings.TargetPath, "Web"), AppPoolName, settings.Port, null);
+                    IIS.Current.UpdateWebSiteConfiguration(SiteName);
                 }
 
                 this.completePage.AllowLaunch = iis;
@@ -124,9 +125,9 @@ namespace Privobex.ProGet.Setup
         }
 
         /// <summary>
-        /// The web site is set up only where IIS and ASP.NET are both present.
+        /// The web site is set up only where ASP.NET 4 is registered with IIS.
         /// </summary>
-        private static bool HasIis => Detection.IISVersion != null && Detection.IsASPNETInstalled;
+        private static bool HasIis => Detection.IsASPNET4Registered;
 
         private static void DeleteWebSite()
         {

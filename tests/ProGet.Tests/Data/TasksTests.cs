@@ -162,7 +162,9 @@ namespace ProGet.Tests.Data
             DB.NuGetPackages_CreateOrUpdatePackage(feedId, package, "1.0.0", null, DateTime.UtcNow.AddDays(-1), 100, new byte[64], new byte[1], YNIndicator.No, YNIndicator.No, YNIndicator.No, null, YNIndicator.Yes);
             DB.NuGetPackages_CreateOrUpdatePackage(feedId, package, "2.0.0", null, DateTime.UtcNow, 200, new byte[64], new byte[1], YNIndicator.No, YNIndicator.No, YNIndicator.Yes, null, YNIndicator.Yes);
 
+            var emptyFeedId = NewFeed();
             var info = DB.Dashboards_GetDashboardInfo(null);
+            Assert.Equal(0, info.DashboardFeeds.Single(f => f.Feed_Id == emptyFeedId).Package_Count);
             var feed = info.DashboardFeeds.Single(f => f.Feed_Id == feedId);
             Assert.Equal(2, feed.Package_Count);
             Assert.Equal(100, feed.Feed_Size);

@@ -39,7 +39,7 @@ namespace TestExt
             var root = Path.Combine(Path.GetTempPath(), "progetx-" + Guid.NewGuid().ToString("N"));
             var extensions = Path.Combine(root, "extensions");
             Directory.CreateDirectory(extensions);
-            BuildExtension(root, "TestExt", "[assembly: ProGetAssembly]");
+            BuildExtension(root, "TestExt", "[assembly: ProGetAssembly, RequiredProGetVersion(\"4.0\")]");
             BuildExtension(root, "Unmarked", string.Empty);
             BuildExtension(root, "TooNew", "[assembly: ProGetAssembly, RequiredProGetVersion(\"99.0\")]");
             File.WriteAllText(Path.Combine(extensions, "Broken.progetx"), "not a zip");

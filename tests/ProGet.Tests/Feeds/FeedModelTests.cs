@@ -132,6 +132,7 @@ namespace ProGet.Tests.Feeds
                     stream.Write(Nupkg("Foo", "1.0.0"), 0, 10);
 
                 Assert.Equal("Foo.1.0.0.nupkg", (await store.FileSystem.ListContentsAsync("Foo")).Single().Name);
+                await Assert.ThrowsAnyAsync<IOException>(() => store.FileSystem.DeleteDirectoryAsync("Foo", false));
                 Assert.True(File.Exists(Path.Combine(f.Dir + "-configured", "Foo", "Foo.1.0.0.nupkg")));
                 using (var stream = await store.OpenPackageAsync(id))
                     Assert.Equal(10, stream.Length);
@@ -190,6 +191,7 @@ namespace ProGet.Tests.Feeds
                 using (var cached = store.OpenReadFromCache("Foo.json"))
                     Assert.Equal(1, cached.ReadByte());
                 Assert.Null(store.OpenReadFromCache("../Foo.1.0.0.nupkg"));
+                Assert.Throws<ArgumentNullException>(() => store.Create(null, SemanticVersion.Parse("9.9.9"), false));
             }
         }
 
@@ -197,6 +199,7 @@ namespace ProGet.Tests.Feeds
         public void PackageContextReturnsLocalAndRemotePackages()
         {
             var f = CreateFeed("NuGet");
+            Assert.Equal("Can only create legacy package store for legacy feeds.", Assert.Throws<ArgumentException>(() => PackageContext.GetFeedPackageContext(f.Name)).Message);
             DB.Feeds_SetNuGetFeedProperty(f.Id, Legacy_Indicator: YNIndicator.Yes);
             var nuspec = Encoding.UTF8.GetBytes("<package><metadata><id>Local</id><version>1.0.0</version><authors>Test</authors><description>Test</description></metadata></package>");
             DB.NuGetPackages_CreateOrUpdatePackage(f.Id, "Local", "1.0.0", "", DateTime.UtcNow, 10, new byte[20], nuspec, YNIndicator.No, YNIndicator.No, YNIndicator.No, null);

@@ -41,7 +41,7 @@ namespace Privobex.ProGet.Extensibility.FileSystems
             }
             else
             {
-                Directory.Delete(directoryPath, true);
+                Directory.Delete(directoryPath, false);
             }
 
             return PrivobexLib.NullTask;

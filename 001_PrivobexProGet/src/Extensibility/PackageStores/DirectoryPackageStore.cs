@@ -91,7 +91,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         }
         public override Stream OpenRead(string packageId, SemanticVersion packageVersion)
         {
-            if (string.IsNullOrEmpty("packageId"))
+            if (string.IsNullOrEmpty(packageId))
                 throw new ArgumentNullException("packageId");
             if (packageVersion == null)
                 throw new ArgumentNullException("packageVersion");
@@ -111,7 +111,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         }
         public override Stream Create(string packageId, SemanticVersion packageVersion, bool allowOverwrite)
         {
-            if (string.IsNullOrEmpty("packageId"))
+            if (string.IsNullOrEmpty(packageId))
                 throw new ArgumentNullException("packageId");
             if (packageVersion == null)
                 throw new ArgumentNullException("packageVersion");
@@ -166,7 +166,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         }
         public override void Delete(string packageId, SemanticVersion packageVersion)
         {
-            if (string.IsNullOrEmpty("packageId"))
+            if (string.IsNullOrEmpty(packageId))
                 throw new ArgumentNullException("packageId");
             if (packageVersion == null)
                 throw new ArgumentNullException("packageVersion");
