@@ -53,6 +53,9 @@ namespace Privobex.ProGet.Data
 
                 foreach (var prop in typeof(T).GetProperties())
                 {
+                    if (prop.GetSetMethod() == null)
+                        continue;
+
                     gen.Emit(OpCodes.Dup); // result, result
                     gen.Emit(OpCodes.Ldarg_0); // result, result, dataRow
                     gen.Emit(OpCodes.Ldstr, prop.Name); // result, result, dataRow, "prop.Name"
