@@ -63,15 +63,17 @@ namespace Privobex.ProGet.Extensibility.Credentials
         /// </returns>
         public override int GetHashCode()
         {
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(this.UserName) ^ StringComparer.Ordinal.GetHashCode(this.Password);
+            var password = ToPlainString(this.Password);
+            return (this.UserName == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(this.UserName)) ^ (password == null ? 0 : StringComparer.Ordinal.GetHashCode(password));
         }
+        private static string ToPlainString(SecureString value) => value == null ? null : new System.Net.NetworkCredential(string.Empty, value).Password;
         private static bool Equals(UsernamePasswordCredentials x, UsernamePasswordCredentials y)
         {
             if (ReferenceEquals(x, y))
                 return true;
             if (x == null || y == null)
                 return false;
-            return StringComparer.OrdinalIgnoreCase.Equals(x.UserName, y.UserName) && StringComparer.Ordinal.Equals(x.Password, y.Password);
+            return StringComparer.OrdinalIgnoreCase.Equals(x.UserName, y.UserName) && StringComparer.Ordinal.Equals(ToPlainString(x.Password), ToPlainString(y.Password));
         }
     }
 }
