@@ -229,6 +229,9 @@ namespace Privobex.ProGet.Extensibility.Management
         }
         private static Assembly GetExtensionAssembly(string fullOrPartialName)
         {
+            if (!initializationCompleted.WaitOne(0, false))
+                return null;
+
             return GetExtensions()
                 .Where(e => e.Assembly != null && (e.Assembly.GetName().Name == fullOrPartialName || e.Assembly.FullName == fullOrPartialName))
                 .Select(e => e.Assembly)
