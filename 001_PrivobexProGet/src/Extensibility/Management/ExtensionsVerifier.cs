@@ -123,6 +123,7 @@ namespace Privobex.ProGet.Extensibility.Management
                         }
                         else
                         {
+                            results.Add(result);
                             continue;
                         }
                     }
