@@ -115,7 +115,7 @@ namespace Privobex.ProGet.Extensibility.Management
         {
             return new ProGetExtension   
             {
-                Name = loadResult.AssemblyPath,
+                Name = loadResult.AssemblyPath ?? loadResult.ExtensionPath,
                 Description = builtIn ? "Built-in Extensions" : "",
                 Path = loadResult.ExtensionPath,
                 LoadResult = loadResult,
