@@ -49,30 +49,23 @@ namespace Privobex.ProGet.Extensibility.PackageStores
             if (packageId == null)
                 throw new ArgumentNullException(nameof(packageId));
 
-            try
-            {
-                // FileMode.Create truncates an existing package file. FileShare.None keeps other
-                // readers out while it is written, and requireSeek false is passed on as the file
-                // system's requireRandomAccess.
-                return await this.TryOpenStreamAsync(
-                    this.GetRelativePackagePath(packageId, '/'),
-                    FileMode.Create,
-                    FileAccess.Write,
-                    FileShare.None,
-                    requireSeek: false
-                ).ConfigureAwait(false);
-            }
-            catch
-            {
-                return null;
-            }
+            // FileMode.Create truncates an existing package file. FileShare.None keeps other
+            // readers out while it is written, and requireSeek false is passed on as the file
+            // system's requireRandomAccess.
+            return await this.TryOpenStreamAsync(
+                this.GetRelativePackagePath(packageId, '/'),
+                FileMode.Create,
+                FileAccess.Write,
+                FileShare.None,
+                requireSeek: false
+            ).ConfigureAwait(false);
         }
         public override Task DeletePackageAsync(PackageStorePackageId packageId)
         {
             if (packageId == null)
                 throw new ArgumentNullException(nameof(packageId));
 
-            // Unlike open and create, delete is not wrapped, so failures from the file system
+            // Unlike open, delete is not wrapped, so failures from the file system
             // reach the caller.
             return this.FileSystem.DeleteFileAsync(
                 this.GetRelativePackagePath(packageId, '/')
