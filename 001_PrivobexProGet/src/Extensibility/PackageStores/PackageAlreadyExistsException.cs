@@ -16,6 +16,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         /// <param name="packageVersion">The package version.</param>
         /// <param name="symbolMismatch">True if this exception is related to a mismatched symbol package.</param>
         public PackageAlreadyExistsException(string packageId, string packageVersion, bool symbolMismatch)
+            : base($"The package {packageId}.{packageVersion} already exists and the current user or service does not have the Feeds_OverwritePackage privilege.")
         {
             this.PackageId = packageId;
             this.PackageVersion = packageVersion;
@@ -94,14 +95,6 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         ///   <c>true</c> if this instance is caused by a package symbol mismatch; otherwise, <c>false</c>.
         /// </value>
         public bool PackageSymbolMismatch { get; }
-
-        /// <summary>
-        /// Gets a message that describes the current exception.
-        /// </summary>
-        /// <value>
-        /// The error message that explains the reason for the exception, or an empty string("").
-        /// </value>
-        public override string Message => $"The package {this.PackageId}.{this.PackageVersion} already exists and the current user or service does not have the Feeds_OverwritePackage privilege.";
 
         /// <summary>
         /// When overridden in a derived class, sets the <see cref="System.Runtime.Serialization.SerializationInfo"/> with information about the exception.
