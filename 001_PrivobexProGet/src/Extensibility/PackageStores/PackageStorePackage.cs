@@ -95,7 +95,7 @@ namespace Privobex.ProGet.Extensibility.PackageStores
         /// <returns>Hash code.</returns>
         public override int GetHashCode()
         {
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(this.Id) % this.Version.GetHashCode();
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(this.Id) ^ this.Version.GetHashCode();
         }
 
         /// <summary>
