@@ -641,7 +641,7 @@ namespace Privobex.ProGet.Extensibility
                 if (properties == null)
                 {
                     result = null;
-                    return false;
+                    return true;
                 }
 
                 XAttribute attr = null;
