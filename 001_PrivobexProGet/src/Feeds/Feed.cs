@@ -351,7 +351,7 @@ namespace Privobex.ProGet.Feeds
             else if (this.FeedType == FeedType.Maven)
                 feedUri = "maven2";
             else if (this.FeedType == FeedType.Asset)
-                feedUri = "assets";
+                feedUri = "endpoints";
             else
                 feedUri = this.FeedType.ToString().ToLowerInvariant();
 
