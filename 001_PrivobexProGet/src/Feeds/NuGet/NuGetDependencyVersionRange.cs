@@ -193,9 +193,10 @@ namespace Privobex.ProGet.Feeds.NuGet
                 return string.Empty;
             if (this.MinVersion == this.MaxVersion)
                 return "[" + this.MinVersion + "]";
-            // A minimum without a maximum is written bare, for example 1.0.
+            // An inclusive minimum without a maximum is written bare, for example 1.0; an
+            // exclusive one is written as (1.0,).
             if (this.MaxVersion == null)
-                return this.MinVersion;
+                return this.IsMinVersionExclusive ? "(" + this.MinVersion + ",)" : this.MinVersion;
             // A maximum without a minimum keeps its own closing bracket, for example (,2.0).
             if (this.MinVersion == null)
                 return "(," + this.MaxVersion + (this.IsMaxVersionExclusive ? ')' : ']');
@@ -219,7 +220,7 @@ namespace Privobex.ProGet.Feeds.NuGet
             if (this.MinVersion == this.MaxVersion)
                 return "x = " + this.MinVersion;
             if (this.MaxVersion == null)
-                return this.MinVersion + " ≤ x";
+                return this.MinVersion + " " + (this.IsMinVersionExclusive ? '<' : '≤') + " x";
             if (this.MinVersion == null)
                 return "x " + (this.IsMaxVersionExclusive ? '<' : '≤') + " " + this.MaxVersion;
 
