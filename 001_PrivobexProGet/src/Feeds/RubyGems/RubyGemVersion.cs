@@ -213,7 +213,8 @@ namespace Privobex.ProGet.Feeds.RubyGems
                 {
                     // Against a standard version, the other's raw text is split on dots and
                     // compared with this version's ints one part at a time. The comparison stops
-                    // at the first difference or when the other runs out of parts.
+                    // at the first difference; when the other runs out of parts first, a further
+                    // part of this version makes it higher.
                     var parts = other.RawVersion.Split('.');
                     if (parts.Length == 0)
                         return 1;
@@ -228,7 +229,11 @@ namespace Privobex.ProGet.Feeds.RubyGems
                             if (c == 0 && parts.Length > 3)
                                 c = RubyGemVersion.IsPrereleasePart(parts[3]) ? 1 : -1;
                         }
+                        else if (c == 0 && this.v3 >= 0)
+                            c = 1;
                     }
+                    else if (c == 0 && this.v2 >= 0)
+                        c = 1;
 
                     return c;
                 }
