@@ -49,7 +49,7 @@ namespace Privobex.ProGet.OData.FilterExpressions
 
                 if (left.Type == right.Type)
                 {
-                    e = factory(left, right);
+                    e = ApplyFactory(factory, left, right);
                 }
                 else if (left.Type == typeof(SemanticVersion))
                 {
@@ -61,13 +61,21 @@ namespace Privobex.ProGet.OData.FilterExpressions
                 }
                 else
                 {
-                    e = factory(Expression.Call(Expression.Coalesce(Expression.TypeAs(left, typeof(object)), Expression.Constant(string.Empty)), typeof(object).GetMethod("ToString")), Expression.Call(Expression.Coalesce(Expression.TypeAs(right, typeof(object)), Expression.Constant(string.Empty)), typeof(object).GetMethod("ToString")));
+                    e = ApplyFactory(factory, Expression.Call(Expression.Coalesce(Expression.TypeAs(left, typeof(object)), Expression.Constant(string.Empty)), typeof(object).GetMethod("ToString")), Expression.Call(Expression.Coalesce(Expression.TypeAs(right, typeof(object)), Expression.Constant(string.Empty)), typeof(object).GetMethod("ToString")));
                 }
 
                 if (e.Type != typeof(bool))
                     e = Expression.Convert(e, typeof(bool));
 
                 return e;
+            }
+
+            private static Expression ApplyFactory(Func<Expression, Expression, Expression> factory, Expression left, Expression right)
+            {
+                if (left.Type == typeof(string) && right.Type == typeof(string))
+                    return factory(Expression.Call(typeof(string).GetMethod("CompareOrdinal", new[] { typeof(string), typeof(string) }), left, right), Expression.Constant(0));
+
+                return factory(left, right);
             }
         }
 
