@@ -66,7 +66,7 @@ namespace Privobex.ProGet.OData
         }
         private static string FormatProperty(string name, DateTime value)
         {
-            return HttpUtility.JavaScriptStringEncode(name, true) + ":" + HttpUtility.JavaScriptStringEncode(string.Format("\\/Date({0}+0)\\/", value.Ticks), true);
+            return HttpUtility.JavaScriptStringEncode(name, true) + ":" + HttpUtility.JavaScriptStringEncode(string.Format("\\/Date({0}+0)\\/", (long)(value - new DateTime(1970, 1, 1)).TotalMilliseconds), true);
         }
     }
 }
