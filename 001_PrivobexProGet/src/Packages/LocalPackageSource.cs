@@ -56,13 +56,15 @@ namespace Privobex.ProGet.Packages
             if (!String.IsNullOrEmpty(options.OrderBy))
                 q = OrderByParser.ApplyODataOrderBy(q, options.OrderBy);
 
+            var totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : 0;
+
             if (options.Skip != null)
                 q = q.Skip(options.Skip.Value);
             if (options.Top != null)
                 q = q.Take(options.Top.Value);
 
             if (options.InlineCount == InlineCountMode.AllPages)
-                return new CheckedQueryResults<ProGetFeedPackage>(q, q.Count());
+                return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
             else
                 return new CheckedQueryResults<ProGetFeedPackage>(q, null);
         }
@@ -91,13 +93,15 @@ namespace Privobex.ProGet.Packages
             if (!String.IsNullOrEmpty(options.OrderBy))
                 q = OrderByParser.ApplyODataOrderBy(q, options.OrderBy);
 
+            var totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : 0;
+
             if (options.Skip != null)
                 q = q.Skip(options.Skip.Value);
             if (options.Top != null)
                 q = q.Take(options.Top.Value);
 
             if (options.InlineCount == InlineCountMode.AllPages)
-                return new CheckedQueryResults<ProGetFeedPackage>(q, q.Count());
+                return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
             else
                 return new CheckedQueryResults<ProGetFeedPackage>(q, null);
         }
