@@ -13,8 +13,6 @@ namespace Privobex.Documentation
         public StandardText(string text)
         {
             var value = text ?? string.Empty;
-            if (value.Trim().Length > 50)
-                value = value.Trim().Substring(0, 50);
             this.Text = value;
         }
 
