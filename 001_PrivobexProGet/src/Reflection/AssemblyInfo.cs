@@ -20,6 +20,7 @@ namespace Privobex.ProGet.Reflection
         private IMetaDataAssemblyImport assemblyImport;
         private Lazy<AssemblyName> assemblyName;
         private Lazy<ReadOnlyCollection<AssemblyName>> assemblyRefs;
+        private GCHandle assemblyPin;
 
         private AssemblyInfo(IMetaDataAssemblyImport assemblyImport)
         {
@@ -84,12 +85,15 @@ namespace Privobex.ProGet.Reflection
                     ppIUnk: out scope
                 );
             }
-            finally
+            catch
             {
                 assemblyPin.Free();
+                throw;
             }
 
-            return new AssemblyInfo((IMetaDataAssemblyImport)scope);
+            var info = new AssemblyInfo((IMetaDataAssemblyImport)scope);
+            info.assemblyPin = assemblyPin;
+            return info;
         }
         /// <summary>
         /// Opens an assembly for inspection.
@@ -102,7 +106,9 @@ namespace Privobex.ProGet.Reflection
                 throw new ArgumentNullException("assembly");
 
             byte[] assemblyBytes = new byte[assembly.Length - assembly.Position];
-            assembly.Read(assemblyBytes, 0, assemblyBytes.Length);
+            int offset = 0, read;
+            while (offset < assemblyBytes.Length && (read = assembly.Read(assemblyBytes, offset, assemblyBytes.Length - offset)) > 0)
+                offset += read;
 
             return Open(assemblyBytes);
         }
@@ -114,6 +120,8 @@ namespace Privobex.ProGet.Reflection
                 Marshal.ReleaseComObject(this.assemblyImport);
                 this.assemblyImport = null;
             }
+            if (this.assemblyPin.IsAllocated)
+                this.assemblyPin.Free();
         }
 
 
