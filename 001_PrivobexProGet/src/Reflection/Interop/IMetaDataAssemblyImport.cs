@@ -54,25 +54,25 @@ namespace Privobex.ProGet.Reflection.Interop
         [PreserveSig]
         void EnumAssemblyRefs(
             [In, Out] ref IntPtr phEnum,
-            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] uint[] rAssemblyRefs,
+            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] rAssemblyRefs,
             [In] uint cMax,
             [Out] out uint pcTokens
          );
         void EnumFiles(
             [In, Out] ref IntPtr phEnum,
-            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] uint[] rFiles,
+            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] rFiles,
             [In] uint cMax,
             [Out] out uint pcTokens
         );
         void EnumExportedTypes(
             [In, Out] ref IntPtr phEnum,
-            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] uint[] rExportedTypes,
+            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] rExportedTypes,
             [In] uint cMax,
             [Out] out uint pcTokens
         );
         void EnumManifestResources(
             [In, Out] ref IntPtr phEnum,
-            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 1)] uint[] rManifestResources,
+            [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] rManifestResources,
             [In] uint cMax,
             [Out] out uint pcTokens
         );
@@ -92,7 +92,7 @@ namespace Privobex.ProGet.Reflection.Interop
             [In, MarshalAs(UnmanagedType.LPWStr)] string szAppBase,
             [In, MarshalAs(UnmanagedType.LPWStr)] string szPrivateBin,
             [In, MarshalAs(UnmanagedType.LPWStr)] string szAssemblyName,
-            [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] object[] ppIUnk,
+            [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] object[] ppIUnk,
             [In] uint cMax,
             [Out] out uint pcAssemblies
         );
