@@ -9,14 +9,12 @@ namespace Privobex.ProGet.Reflection.Interop
     {
         [PreserveSig]
         void DefineScope();
-        [PreserveSig]
         void OpenScope(
             [In, MarshalAs(UnmanagedType.LPWStr)] string szScope,
             [In] CorOpenFlags dwOpenFlags,
             [In] Guid riid,
             [Out, MarshalAs(UnmanagedType.IUnknown)] out object ppIUnk
         );
-        [PreserveSig]
         void OpenScopeOnMemory(
             [In] IntPtr pData,
             [In] uint cbData,
