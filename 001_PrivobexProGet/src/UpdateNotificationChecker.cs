@@ -42,8 +42,8 @@ namespace Privobex.ProGet
 
         public override bool ShouldShowReminder(Version serverLatestVersion)
         {
-            return serverLatestVersion.Major >= InstalledProGetVersion.Major
-                && serverLatestVersion.Minor > InstalledProGetVersion.Minor;
+            return serverLatestVersion.Major > InstalledProGetVersion.Major
+                || (serverLatestVersion.Major == InstalledProGetVersion.Major && serverLatestVersion.Minor > InstalledProGetVersion.Minor);
         }
     }
 
