@@ -26,6 +26,11 @@ namespace Privobex.ProGet.Setup
         /// </summary>
         string initialUser;
 
+        /// <summary>
+        /// Domain the list was last loaded for; ShowDialog joins it with the chosen account.
+        /// </summary>
+        string loadedDomain;
+
         private IContainer components;
         private ListView lvUsers;
         private Button btnOK;
@@ -46,7 +51,7 @@ namespace Privobex.ProGet.Setup
         {
             // Parsing "CORP\svc" gives domain "CORP" and user "svc". With no domain, the box shows
             // the machine name and the loader gets a null domain, which GetPrincipals also treats
-            // as local. On OK, the result joins the current box text, not the parsed domain, with
+            // as local. On OK, the result joins the domain the list was last loaded for, with
             // the chosen SAM name, so picking "svc" on machine WEB1 returns "WEB1\svc". Cancel
             // returns null.
             using (var dlg = new AccountBrowser())
@@ -60,7 +65,7 @@ namespace Privobex.ProGet.Setup
                 {
                     var selectedPrincipal = ((UserInfo)dlg.lvUsers.SelectedItems[0].Tag);
 
-                    string domain = dlg.cbDomain.Text;
+                    string domain = dlg.loadedDomain;
                     if (string.IsNullOrEmpty(domain))
                         domain = Environment.MachineName;
 
@@ -89,6 +94,7 @@ namespace Privobex.ProGet.Setup
         private void RefreshUserList(string domain, string user)
         {
             this.initialUser = user;
+            this.loadedDomain = domain;
 
             this.lvUsers.Items.Clear();
             this.lvUsers.Enabled = false;
@@ -113,27 +119,41 @@ namespace Privobex.ProGet.Setup
 
             if (string.IsNullOrEmpty(domain) || domain == "." || string.Equals(Environment.MachineName, domain, StringComparison.InvariantCultureIgnoreCase))
             {
-                var searcher = new ManagementObjectSearcher("select * from Win32_UserAccount where Domain='" + Environment.MachineName + "'");
-                foreach (ManagementObject mgmt in searcher.Get())
+                using (var searcher = new ManagementObjectSearcher("select * from Win32_UserAccount where Domain='" + Environment.MachineName + "'"))
+                using (var results = searcher.Get())
                 {
-                    var username = mgmt["Name"] as string;
-                    var fullName = mgmt["FullName"] as string;
+                    foreach (ManagementObject mgmt in results)
+                    {
+                        using (mgmt)
+                        {
+                            var username = mgmt["Name"] as string;
+                            var fullName = mgmt["FullName"] as string;
 
-                    principals.Add(new UserInfo(fullName, username));
+                            principals.Add(new UserInfo(fullName, username));
+                        }
+                    }
                 }
             }
             else
             {
-                var de = System.DirectoryServices.ActiveDirectory.Domain.GetDomain(new DirectoryContext(DirectoryContextType.Domain, domain)).GetDirectoryEntry();
-
-                var searcher = new DirectorySearcher(de);
-                searcher.Filter = "(ObjectCategory=user)";
-                searcher.PropertiesToLoad.Add("name");
-                searcher.PropertiesToLoad.Add("samaccountname");
-
-                foreach (SearchResult result in searcher.FindAll())
+                using (var de = System.DirectoryServices.ActiveDirectory.Domain.GetDomain(new DirectoryContext(DirectoryContextType.Domain, domain)).GetDirectoryEntry())
+                using (var searcher = new DirectorySearcher(de))
                 {
-                    principals.Add(new UserInfo(result.Properties["name"][0].ToString(), result.Properties["samaccountname"][0].ToString()));
+                    searcher.Filter = "(ObjectCategory=user)";
+                    searcher.PageSize = 1000;
+                    searcher.PropertiesToLoad.Add("name");
+                    searcher.PropertiesToLoad.Add("samaccountname");
+
+                    using (var results = searcher.FindAll())
+                    {
+                        foreach (SearchResult result in results)
+                        {
+                            if (result.Properties["samaccountname"].Count == 0)
+                                continue;
+
+                            principals.Add(new UserInfo(result.Properties["name"][0].ToString(), result.Properties["samaccountname"][0].ToString()));
+                        }
+                    }
                 }
             }
 
@@ -232,7 +252,7 @@ namespace Privobex.ProGet.Setup
         /// </summary>
         private void bgwDomains_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var domains = e.Result as IEnumerable<string>;
+            var domains = e.Error == null ? e.Result as IEnumerable<string> : null;
             if (domains != null)
             {
                 foreach (var domain in domains)

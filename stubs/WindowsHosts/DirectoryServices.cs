@@ -104,7 +104,7 @@ namespace System.DirectoryServices
         }
     }
 
-    public class DirectorySearcher
+    public class DirectorySearcher : IDisposable
     {
         private readonly DirectoryEntry searchRoot;
 
@@ -115,6 +115,7 @@ namespace System.DirectoryServices
         }
 
         public string Filter { get; set; }
+        public int PageSize { get; set; }
         public StringCollection PropertiesToLoad { get; private set; }
 
         public SearchResultCollection FindAll()
@@ -123,11 +124,17 @@ namespace System.DirectoryServices
             this.searchRoot.CommitChanges();
             return null;
         }
+        public void Dispose()
+        {
+        }
     }
 
-    public class SearchResultCollection : ReadOnlyCollectionBase
+    public class SearchResultCollection : ReadOnlyCollectionBase, IDisposable
     {
         private SearchResultCollection()
+        {
+        }
+        public void Dispose()
         {
         }
     }

@@ -20,7 +20,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string query;
 
@@ -50,9 +50,12 @@ namespace System.Management
 
             return new ManagementObjectCollection(users.ToList());
         }
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> items;
 
@@ -65,9 +68,12 @@ namespace System.Management
         {
             return this.items.GetEnumerator();
         }
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly IDictionary<string, object> properties;
 
@@ -86,6 +92,9 @@ namespace System.Management
 
                 return value;
             }
+        }
+        public void Dispose()
+        {
         }
     }
 }
