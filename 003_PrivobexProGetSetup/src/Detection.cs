@@ -318,17 +318,20 @@ namespace Privobex.ProGet.Setup
                     Arguments = "-lv"
                 };
 
-                var registerAspNetProc = new Process() { StartInfo = aspNetRegisterStartInfo };
-                registerAspNetProc.Start();
-                if (!registerAspNetProc.WaitForExit(30000))
+                using (var registerAspNetProc = new Process() { StartInfo = aspNetRegisterStartInfo })
                 {
-                    aspNet4Registered = false;
-                    return;
+                    registerAspNetProc.Start();
+                    if (!registerAspNetProc.WaitForExit(30000))
+                    {
+                        aspNet4Registered = false;
+                        registerAspNetProc.Kill();
+                        return;
+                    }
+
+                    string output = registerAspNetProc.StandardOutput.ReadToEnd() ?? string.Empty;
+
+                    aspNet4Registered = Regex.IsMatch(output, @"^4\.0\.30319", RegexOptions.Multiline);
                 }
-
-                string output = registerAspNetProc.StandardOutput.ReadToEnd() ?? string.Empty;
-
-                aspNet4Registered = Regex.IsMatch(output, @"^4\.0\.30319", RegexOptions.Multiline);
             }
             catch
             {
