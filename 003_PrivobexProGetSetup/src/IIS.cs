@@ -85,6 +85,11 @@ namespace Privobex.ProGet.Setup
             {
                 // the IIS_WPG group doesn't exist on every machine
             }
+            finally
+            {
+                if (iiswpg != null)
+                    iiswpg.Dispose();
+            }
 
             DirectoryEntry iisusrs = null;
             try
@@ -97,6 +102,13 @@ namespace Privobex.ProGet.Setup
             {
                 // already added to group, or this is IIS5/6 (which doesn't use IIS_IUSRS)
             }
+            finally
+            {
+                if (iisusrs != null)
+                    iisusrs.Dispose();
+            }
+
+            machine.Dispose();
         }
     }
 }
