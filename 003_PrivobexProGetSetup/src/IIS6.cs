@@ -154,14 +154,18 @@ namespace Privobex.ProGet.Setup
             using (var services = new DirectoryEntry("IIS://localhost/w3svc"))
                 foreach (DirectoryEntry entry in services.Children)
                 {
-                    var bindings = (GetProperty(entry, "ServerBindings") ?? "").ToString();
-                    if (!string.IsNullOrEmpty(bindings))
+                    var bindingsValue = GetProperty(entry, "ServerBindings");
+                    foreach (var binding in bindingsValue as object[] ?? new[] { bindingsValue })
                     {
-                        int? p = ExtractPort(bindings);
-                        if (p == port && p != null)
+                        var bindings = (binding ?? "").ToString();
+                        if (!string.IsNullOrEmpty(bindings))
                         {
-                            var comment = (GetProperty(entry, "ServerComment") ?? "").ToString();
-                            return comment;
+                            int? p = ExtractPort(bindings);
+                            if (p == port && p != null)
+                            {
+                                var comment = (GetProperty(entry, "ServerComment") ?? "").ToString();
+                                return comment;
+                            }
                         }
                     }
                 }
@@ -213,6 +217,8 @@ namespace Privobex.ProGet.Setup
             {
                 if (testDir(entry))
                     return entry;
+
+                entry.Dispose();
             }
 
             return null;
@@ -252,13 +258,14 @@ namespace Privobex.ProGet.Setup
                 Arguments = string.Format("-s W3SVC/{0}/ROOT", siteId)
             };
 
-            var p = new Process
+            using (var p = new Process
             {
                 StartInfo = startInfo
-            };
-
-            p.Start();
-            p.WaitForExit(60000);
+            })
+            {
+                p.Start();
+                p.WaitForExit(60000);
+            }
         }
     }
 }
