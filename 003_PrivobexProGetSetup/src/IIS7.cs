@@ -118,13 +118,14 @@ namespace Privobex.ProGet.Setup
                     Arguments = "-ir -enable"
                 };
 
-                var p = new Process
+                using (var p = new Process
                 {
                     StartInfo = startInfo
-                };
-
-                p.Start();
-                p.WaitForExit(60000);
+                })
+                {
+                    p.Start();
+                    p.WaitForExit(60000);
+                }
             }
             catch
             {
