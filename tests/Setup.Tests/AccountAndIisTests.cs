@@ -36,6 +36,7 @@ namespace Setup.Tests
                     if (list != null && list.SelectedItems.Count > 0)
                     {
                         timer.Stop();
+                        Machine.Find<ComboBox>(dialog, "cbDomain").Text = "OTHER"; // typed, not loaded
                         Machine.Find<Button>(dialog, "btnOK").PerformClick();
                     }
                 };

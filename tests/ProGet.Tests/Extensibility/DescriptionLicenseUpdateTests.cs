@@ -15,6 +15,7 @@ namespace ProGet.Tests.Extensibility
 
             Assert.Equal("Push <pkg> to a&b, c & done", description.ToString());
             Assert.Equal("Push <span class=\"hilite\">&lt;pkg&gt;</span> to a&amp;b, <span class=\"hilite\">c</span> &amp; done", description.ToHtml());
+            Assert.Equal(new string('x', 60), new RichDescription(new string('x', 60)).ToString());
         }
 
         [Theory]
@@ -36,6 +37,7 @@ namespace ProGet.Tests.Extensibility
         [Theory]
         [InlineData(typeof(MajorVersionUpdateNotification), "1.0.0", true)]
         [InlineData(typeof(MinorVersionUpdateNotification), "0.1.0", true)]
+        [InlineData(typeof(MinorVersionUpdateNotification), "1.0.0", true)]
         [InlineData(typeof(MaintenanceVersionUpdateNotification), "0.0.1", true)]
         [InlineData(typeof(ImmediatelyShowUpdateNotification), "0.0.0.1", true)]
         [InlineData(typeof(NeverShowUpdateNotification), "9.0", false)]

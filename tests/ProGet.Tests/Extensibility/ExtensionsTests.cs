@@ -43,12 +43,15 @@ namespace TestExt
             BuildExtension(root, "Unmarked", string.Empty);
             BuildExtension(root, "TooNew", "[assembly: ProGetAssembly, RequiredProGetVersion(\"99.0\")]");
             File.WriteAllText(Path.Combine(extensions, "Broken.progetx"), "not a zip");
+            using (var zip = ZipFile.Open(Path.Combine(extensions, "NoAssembly.progetx"), ZipArchiveMode.Create))
+                zip.CreateEntry("readme.txt");
 
             ExtensionsManager.Initialize(extensions, Path.Combine(root, "temp"));
 
             var loaded = ExtensionsManager.GetExtensions().ToList();
             Assert.True(loaded.Single(e => e.Path.EndsWith("TestExt.progetx")).LoadResult.Loaded);
             Assert.False(loaded.Single(e => e.Path.EndsWith("Broken.progetx")).LoadResult.Loaded);
+            Assert.EndsWith("NoAssembly.progetx", loaded.Single(e => e.Path.EndsWith("NoAssembly.progetx")).Name);
             Assert.IsType<MissingExtensionAttributeException>(loaded.Single(e => e.Path.EndsWith("Unmarked.progetx")).LoadResult.LoadExceptions.Single());
             Assert.IsType<ExtensionNotSupportedException>(loaded.Single(e => e.Path.EndsWith("TooNew.progetx")).LoadResult.LoadExceptions.Single());
 

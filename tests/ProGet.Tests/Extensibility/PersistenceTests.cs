@@ -47,6 +47,8 @@ namespace ProGet.Tests.Extensibility
 
             var copy = (UsernamePasswordCredentials)Persistence.DeserializeFromPersistedObjectXml(xml);
             Assert.Equal("pw", new NetworkCredential("", copy.Password).Password);
+            Assert.Equal(credentials, copy);
+            Assert.Equal(credentials.GetHashCode(), copy.GetHashCode());
         }
 
         [Theory]

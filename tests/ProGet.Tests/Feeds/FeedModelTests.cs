@@ -214,6 +214,7 @@ namespace ProGet.Tests.Feeds
 
                 var packages = PackageContext.GetFeedPackageContext(f.Name).Query(new PackageQueryOptions { OrderBy = "Id" }).ToList();
                 Assert.Equal(new[] { "Local 1.0.0", "Remote 2.0.0" }, packages.Select(p => p.Id + " " + p.Version).OrderBy(s => s));
+                Assert.Equal(2, PackageContext.GetFeedPackageContext(f.Name).Query(new PackageQueryOptions { Skip = 1, InlineCount = InlineCountMode.AllPages }).TotalCount);
             }
             Assert.Throws<ArgumentException>(() => PackageContext.GetFeedPackageContext(f.Name + "x"));
         }

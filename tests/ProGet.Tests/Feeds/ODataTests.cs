@@ -68,6 +68,7 @@ namespace ProGet.Tests.Feeds
             var results = (JArray)JObject.Parse(json.ToString())["d"]["results"];
             Assert.Equal(new[] { "2.1", "1.0", "1.10" }, results.Select(r => (string)r["Version"]));
             Assert.Equal(50, (int)results[0]["DownloadCount"]);
+            Assert.Contains("Date(1577934245000+0)", json.ToString());
         }
 
         [Theory]
@@ -76,6 +77,7 @@ namespace ProGet.Tests.Feeds
         [InlineData("Version lt '1.2' or Id eq 'Gamma'", "Alpha.Lib Gamma")]
         [InlineData("not endswith(Id,'.Lib') or startswith(LicenseUrl,'http://l/B')", "Beta.Lib Gamma")]
         [InlineData("length(Id) eq 5 and DownloadCount mod 2 eq 0", "Gamma")]
+        [InlineData("Id gt 'Beta'", "Beta.Lib Gamma")]
         public void FiltersCoverComparisonsFunctionsAndOperators(string filter, string expected)
         {
             var ids = Packages().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i);

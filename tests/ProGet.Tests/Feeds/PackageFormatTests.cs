@@ -81,6 +81,14 @@ namespace ProGet.Tests.Feeds
         }
 
         [Fact]
+        public void ExclusiveMinimumIsWrittenBack()
+        {
+            var range = new NuGetDependencyVersionRange("(1.0,)");
+            Assert.Equal("(1.0,)", range.ToString("N"));
+            Assert.Equal("1.0 < x", range.ToString());
+        }
+
+        [Fact]
         public void NuspecDependenciesKeepRangesAndFrameworks()
         {
             var nuspec = "<package xmlns='http://schemas.microsoft.com/packaging/2010/07/nuspec.xsd'><metadata><id>A</id><version>1.0</version>"
@@ -129,6 +137,7 @@ namespace ProGet.Tests.Feeds
             var sorted = Enumerable.Reverse(ordered).Select(RubyGemVersion.Parse).OrderBy(v => v).Select(v => v.ToString());
             Assert.Equal(ordered, sorted);
             Assert.True(RubyGemVersion.Parse("1.0.a").IsPrerelease);
+            Assert.True(RubyGemVersion.Parse("1.2.3") > RubyGemVersion.Parse("01.2"));
         }
 
         [Theory]
