@@ -239,7 +239,7 @@ namespace Privobex.Postgres
             {
                 this.EnsureTransaction();
 
-                reader = (NpgsqlDataReader)await this.command.ExecuteReaderAsync(behavior).ConfigureAwait(false);
+                reader = await this.command.ExecuteReaderAsync(behavior).ConfigureAwait(false);
                 var cursors = await GetCursorsIfDataSetAsync(reader, cancellationToken).ConfigureAwait(false);
                 if (cursors != null)
                 {

@@ -96,12 +96,12 @@ namespace Privobex.ProGet.Setup
                         // actually, IIS 6 and 7 don't use the InetStp\Components method of registering
                         // ASP.NET, so fall back to the fully way
 
-                        using (RegistryKey iis6Key
+                        using (RegistryKey aspNet4Key
                         = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\ASP.NET\4.0.30319.0", false))
                         {
                             // An ASP.NET 4.0.30319 registry key with a Path value counts as
                             // installed, without the IIS probe below.
-                            if (iis6Key != null && iis6Key.GetValue("Path") != null)
+                            if (aspNet4Key != null && aspNet4Key.GetValue("Path") != null)
                                 return true;
                         }
 

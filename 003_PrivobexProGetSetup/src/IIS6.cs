@@ -163,8 +163,7 @@ namespace Privobex.ProGet.Setup
                             int? p = ExtractPort(bindings);
                             if (p == port && p != null)
                             {
-                                var comment = (GetProperty(entry, "ServerComment") ?? "").ToString();
-                                return comment;
+                                return (GetProperty(entry, "ServerComment") ?? "").ToString();
                             }
                         }
                     }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Privobex.Data;
+using Privobex.Diagnostics;
 using Privobex.ProGet.Data;
 using Xunit;
 
@@ -73,7 +74,7 @@ namespace ProGet.Tests.Data
         public void LogMessageIsListedByCategoryUntilRead()
         {
             var category = Unique("C");
-            DB.LogMessages_AddMessage("hello", category, 3, Encoding.UTF8.GetBytes("details"));
+            DB.LogMessages_AddMessage("hello", category, (int)MessageLevel.Error, Encoding.UTF8.GetBytes("details"));
 
             var message = DB.LogMessages_GetMessages(null, Category_Name: category).Single();
             Assert.Equal("hello", message.Message_Text);
