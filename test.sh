@@ -1,6 +1,6 @@
 #!/bin/bash
 # Builds everything and runs the tests. Starts PostgreSQL, creates a fresh database and
-# loads the schema (002_PrivobexPostgres/sql/*.sql, in name order) first. Run as root.
+# loads the schema (PrivobexPostgres/sql/*.sql, in name order) first. Run as root.
 set -euo pipefail
 cd "$(dirname "$0")"
 DB=${PRIVOBEX_TEST_DB:-proget_test}
@@ -11,7 +11,7 @@ DO \$\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'proget') THEN
   CREATE ROLE proget LOGIN PASSWORD 'proget'; END IF; END \$\$;
 CREATE DATABASE $DB OWNER proget;
 SQL
-for f in 002_PrivobexPostgres/sql/*.sql; do
+for f in PrivobexPostgres/sql/*.sql; do
   [ -e "$f" ] || continue
   PGPASSWORD=proget psql -q -h localhost -U proget -d "$DB" -v ON_ERROR_STOP=1 -f "$f" >/dev/null
 done

@@ -1,5 +1,5 @@
 -- Calling convention (checked with Npgsql 6.0.11 through Privobex.Postgres.PostgresDatabaseContext):
--- DB.Context passes "@Key_Name"; 002 names the NpgsqlParameter "@@Key_Name"; Npgsql drops one '@' and sends
+-- DB.Context passes "@Key_Name"; the PostgreSQL provider names the NpgsqlParameter "@@Key_Name"; Npgsql drops one '@' and sends
 --   SELECT * FROM "Configuration_SetValue"("@Key_Name" := $1, "@Value_Text" := $2, "session_user_name" := $3)
 -- so each argument is named literally "@Name" with DEFAULT NULL, and the last is session_user_name varchar DEFAULT NULL.
 -- InputOutput parameters: INOUT "@Name" (no RETURNS clause). Npgsql copies the returned row back BY POSITION, not
@@ -8,7 +8,7 @@
 -- A ParameterDirection.Output parameter is not sent; declare it INOUT ... DEFAULT NULL like the others.
 -- A call that fills an Outputs.* class: RETURNS SETOF refcursor, one cursor per result set in the order read.
 -- Result columns are named exactly like the Tables.* properties; Y/N indicators are char(1).
--- DbType.DateTime arrives as timestamp (without time zone; 002 turns on Npgsql's legacy timestamp behaviour).
+-- DbType.DateTime arrives as timestamp (without time zone; the PostgreSQL provider turns on Npgsql's legacy timestamp behaviour).
 -- DbType.Xml arrives as xml (declare such arguments xml: there is no implicit cast to text); Int32 as integer, Int64 as bigint.
 
 CREATE TABLE "Configuration" (
