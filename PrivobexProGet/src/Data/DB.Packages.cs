@@ -53,7 +53,7 @@ namespace Privobex.ProGet.Data
                 string Feed_Name,
                 string Package_Id,
                 string Version_Text,
-                int? Downloads_Count = (int?)null
+                int? Downloads_Count = null
                 )
             {
                 var @params = new GenericDbParameter[4];
@@ -69,7 +69,7 @@ namespace Privobex.ProGet.Data
                 string Feed_Name,
                 string Package_Id,
                 string Version_Text,
-                int? Downloads_Count = (int?)null
+                int? Downloads_Count = null
                 )
             {
                 var @params = new GenericDbParameter[4];
@@ -83,7 +83,7 @@ namespace Privobex.ProGet.Data
 
             public IEnumerable<Tables.DeletedPackages> Packages_GetDeletedPackages(
                 int? Feed_Id,
-                DateTime? Since_Date = (DateTime?)null
+                DateTime? Since_Date = null
                 )
             {
                 var @params = new GenericDbParameter[2];
@@ -95,7 +95,7 @@ namespace Privobex.ProGet.Data
 
             public Task<IList<Tables.DeletedPackages>> Packages_GetDeletedPackagesAsync(
                 int? Feed_Id,
-                DateTime? Since_Date = (DateTime?)null
+                DateTime? Since_Date = null
                 )
             {
                 var @params = new GenericDbParameter[2];
@@ -107,7 +107,7 @@ namespace Privobex.ProGet.Data
 
             public IEnumerable<Tables.Packages_FeedSync> Packages_GetFeedSyncPackages(
                 int? Feed_Id,
-                DateTime? Since_Date = (DateTime?)null
+                DateTime? Since_Date = null
                 )
             {
                 var @params = new GenericDbParameter[2];
@@ -119,7 +119,7 @@ namespace Privobex.ProGet.Data
 
             public Task<IList<Tables.Packages_FeedSync>> Packages_GetFeedSyncPackagesAsync(
                 int? Feed_Id,
-                DateTime? Since_Date = (DateTime?)null
+                DateTime? Since_Date = null
                 )
             {
                 var @params = new GenericDbParameter[2];
@@ -130,7 +130,7 @@ namespace Privobex.ProGet.Data
             }
 
             public IEnumerable<Tables.PackageDeployments> Packages_GetPackageDeployments(
-                int? Feed_Id = (int?)null,
+                int? Feed_Id = null,
                 string Package_Name = null,
                 string Group_Name = null,
                 string Version_Text = null
@@ -146,7 +146,7 @@ namespace Privobex.ProGet.Data
             }
 
             public Task<IList<Tables.PackageDeployments>> Packages_GetPackageDeploymentsAsync(
-                int? Feed_Id = (int?)null,
+                int? Feed_Id = null,
                 string Package_Name = null,
                 string Group_Name = null,
                 string Version_Text = null
@@ -198,9 +198,9 @@ namespace Privobex.ProGet.Data
             }
 
             public IEnumerable<Tables.Packages_Combined> Packages_GetPackages(
-                int? Packages_Count = (int?)null,
-                int? Feed_Id = (int?)null,
-                DateTime? PublishedBefore_Date = (DateTime?)null
+                int? Packages_Count = null,
+                int? Feed_Id = null,
+                DateTime? PublishedBefore_Date = null
                 )
             {
                 var @params = new GenericDbParameter[3];
@@ -212,9 +212,9 @@ namespace Privobex.ProGet.Data
             }
 
             public Task<IList<Tables.Packages_Combined>> Packages_GetPackagesAsync(
-                int? Packages_Count = (int?)null,
-                int? Feed_Id = (int?)null,
-                DateTime? PublishedBefore_Date = (DateTime?)null
+                int? Packages_Count = null,
+                int? Feed_Id = null,
+                DateTime? PublishedBefore_Date = null
                 )
             {
                 var @params = new GenericDbParameter[3];
@@ -276,7 +276,7 @@ namespace Privobex.ProGet.Data
                 DateTime? Deployment_Date,
                 string DeployedBy_User_Name,
                 string Description_Text,
-                int? PackageDeployment_Id = (int?)null
+                int? PackageDeployment_Id = null
                 )
             {
                 var @params = new GenericDbParameter[11];
@@ -307,7 +307,7 @@ namespace Privobex.ProGet.Data
                 DateTime? Deployment_Date,
                 string DeployedBy_User_Name,
                 string Description_Text,
-                int? PackageDeployment_Id = (int?)null
+                int? PackageDeployment_Id = null
                 )
             {
                 var @params = new GenericDbParameter[11];
@@ -334,7 +334,7 @@ namespace Privobex.ProGet.Data
                 string To_Feed_Name,
                 string PromotedBy_User_Name,
                 string Comments_Text,
-                int? PackagePromotion_Id = (int?)null
+                int? PackagePromotion_Id = null
                 )
             {
                 var @params = new GenericDbParameter[8];
@@ -359,7 +359,7 @@ namespace Privobex.ProGet.Data
                 string To_Feed_Name,
                 string PromotedBy_User_Name,
                 string Comments_Text,
-                int? PackagePromotion_Id = (int?)null
+                int? PackagePromotion_Id = null
                 )
             {
                 var @params = new GenericDbParameter[8];
