@@ -257,7 +257,7 @@ namespace Privobex.ProGet.Extensibility
                     else if (persistentAttr != null && persistentAttr.Encrypted && (propType == typeof(string) || propType == typeof(System.Security.SecureString)) && UseDpApi.Value)
                     {
                         // ProtectedData.Protect only accepts up to 16MB of data; could throw an OutOfMemoryException
-                        // with larger strings (see http://msdn.microsoft.com/en-us/library/ms995355.aspx). AESCryptoServiceProvider,
+                        // with larger strings (see http://msdn.microsoft.com/en-us/library/ms995355.aspx). AesCryptoServiceProvider,
                         // which supports greater amounts of data, could be used instead, but there's no good framework route to generate
                         // and share entropy information, which decreases its security.
 

@@ -64,7 +64,7 @@ namespace Privobex.ProGet.Extensibility.Management
             return GetExtensions().SelectMany(e => e.AllComponents.OfType<ExtensionComponent<TProperties>>());
         }
         /// <summary>
-        /// Initializes the ExtensionManager component.
+        /// Initializes the ExtensionsManager component.
         /// </summary>
         public static void Initialize(string extensionsPath, string tempPath)
         {
@@ -199,7 +199,7 @@ namespace Privobex.ProGet.Extensibility.Management
         {
             var progetVersion = typeof(ExtensionsManager).Assembly.GetName().Version;
 
-            var canidates = extensions
+            var candidates = extensions
                 .SelectMany(e => e.AllComponents)
                 .Select(c => new
                     {
@@ -210,9 +210,9 @@ namespace Privobex.ProGet.Extensibility.Management
 
             var overrides = new Dictionary<string, Type>();
 
-            foreach (var canidate in canidates)
+            foreach (var candidate in candidates)
             {
-                overrides[canidate.Attribute.MaskedTypeName] = canidate.Type;
+                overrides[candidate.Attribute.MaskedTypeName] = candidate.Type;
             }
 
             foreach (var ext in extensions)

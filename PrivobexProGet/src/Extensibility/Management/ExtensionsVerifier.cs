@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
-using AC = System.AppDomain;
 
 namespace Privobex.ProGet.Extensibility.Management
 {
@@ -162,14 +161,14 @@ namespace Privobex.ProGet.Extensibility.Management
             }
             Directory.CreateDirectory(tempPath);
 
-            AppDomain tempDomain = AC.CreateDomain("ExtensionsVerifier_tempDomain", AC.CurrentDomain.Evidence, AC.CurrentDomain.SetupInformation);
+            AppDomain tempDomain = AppDomain.CreateDomain("ExtensionsVerifier_tempDomain", AppDomain.CurrentDomain.Evidence, AppDomain.CurrentDomain.SetupInformation);
             tempDomain.DoCallBack(CoreRedirection.EnableAssemblyBinding);
 
             ExtensionsVerifier verifier = (ExtensionsVerifier)tempDomain.CreateInstanceAndUnwrap(Assembly.GetExecutingAssembly().FullName, typeof(ExtensionsVerifier).FullName);
 
             var result = verifier.GetAssemblyLoadResultsInternal(extensionsPath, tempPath);
 
-            AC.Unload(tempDomain);
+            AppDomain.Unload(tempDomain);
 
             return result;
         }

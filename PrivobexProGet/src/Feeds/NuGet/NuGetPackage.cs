@@ -357,7 +357,7 @@ namespace Privobex.ProGet.Feeds.NuGet
         /// </summary>
         private sealed class DependencyCollection : ReadOnlyCollection<NuGetPackageDependency> 
         {
-            public DependencyCollection(ReadOnlyCollection<NuGetPackageDependency> rubbish) : base(rubbish) { }
+            public DependencyCollection(ReadOnlyCollection<NuGetPackageDependency> dependencies) : base(dependencies) { }
 
             public override string ToString()
             {
@@ -369,7 +369,7 @@ namespace Privobex.ProGet.Feeds.NuGet
         /// </summary>
         private sealed class AuthorCollection : ReadOnlyCollection<string>
         {
-            public AuthorCollection(ReadOnlyCollection<string> rubbish) : base(rubbish) { }
+            public AuthorCollection(ReadOnlyCollection<string> authors) : base(authors) { }
 
             public override string ToString()
             {
