@@ -56,17 +56,14 @@ namespace Privobex.ProGet.Packages
             if (!String.IsNullOrEmpty(options.OrderBy))
                 q = OrderByParser.ApplyODataOrderBy(q, options.OrderBy);
 
-            var totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : 0;
+            int? totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : (int?)null;
 
             if (options.Skip != null)
                 q = q.Skip(options.Skip.Value);
             if (options.Top != null)
                 q = q.Take(options.Top.Value);
 
-            if (options.InlineCount == InlineCountMode.AllPages)
-                return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
-            else
-                return new CheckedQueryResults<ProGetFeedPackage>(q, null);
+            return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
         }
         public IPackageQueryResults<ProGetFeedPackage> Search(PackageQueryOptions options, string searchTerm, string targetFramework, bool includePrerelease)
         {
@@ -93,17 +90,14 @@ namespace Privobex.ProGet.Packages
             if (!String.IsNullOrEmpty(options.OrderBy))
                 q = OrderByParser.ApplyODataOrderBy(q, options.OrderBy);
 
-            var totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : 0;
+            int? totalCount = options.InlineCount == InlineCountMode.AllPages ? q.Count() : (int?)null;
 
             if (options.Skip != null)
                 q = q.Skip(options.Skip.Value);
             if (options.Top != null)
                 q = q.Take(options.Top.Value);
 
-            if (options.InlineCount == InlineCountMode.AllPages)
-                return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
-            else
-                return new CheckedQueryResults<ProGetFeedPackage>(q, null);
+            return new CheckedQueryResults<ProGetFeedPackage>(q, totalCount);
         }
         public int QueryCount(PackageQueryOptions options)
         {
