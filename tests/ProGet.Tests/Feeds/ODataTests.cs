@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -78,12 +79,23 @@ namespace ProGet.Tests.Feeds
         [InlineData("not endswith(Id,'.Lib') or startswith(LicenseUrl,'http://l/B')", "Beta.Lib Gamma")]
         [InlineData("length(Id) eq 5 and DownloadCount mod 2 eq 0", "Gamma")]
         [InlineData("Id gt 'Beta'", "Beta.Lib Gamma")]
+        [InlineData("DownloadCount gt 5.5", "Alpha.Lib Beta.Lib Gamma")]
         public void FiltersCoverComparisonsFunctionsAndOperators(string filter, string expected)
         {
-            var ids = Packages().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i);
-            Assert.Equal(expected, string.Join(" ", ids));
-            // the same filter over another element type
-            Assert.Equal(expected, string.Join(" ", Packages().Cast<NuGetPackage>().ToList().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i)));
+            // literals are read the same on a server whose culture writes decimals with a comma
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+            try
+            {
+                var ids = Packages().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i);
+                Assert.Equal(expected, string.Join(" ", ids));
+                // the same filter over another element type
+                Assert.Equal(expected, string.Join(" ", Packages().Cast<NuGetPackage>().ToList().ApplyODataFilter(filter).Select(p => p.Id).Distinct().OrderBy(i => i)));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -154,7 +155,7 @@ namespace Privobex.ProGet.OData.FilterExpressions
                 return new LiteralFilterExpression<long>(i64);
 
             decimal dec;
-            if (decimal.TryParse(value, out dec))
+            if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out dec))
                 return new LiteralFilterExpression<decimal>(dec);
 
             bool b;
