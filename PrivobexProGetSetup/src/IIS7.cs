@@ -61,7 +61,7 @@ namespace Privobex.ProGet.Setup
         {
             using (var iis = new ServerManager())
             {
-                var site = iis.Sites.Add(name, path, port);
+                var site = iis.Sites.Add(name, "http", string.Format("*:{0}:{1}", port, hostName), path);
                 site.ApplicationDefaults.ApplicationPoolName = appPool;
                 iis.CommitChanges();
             }

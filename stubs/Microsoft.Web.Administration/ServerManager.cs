@@ -117,11 +117,11 @@ namespace Microsoft.Web.Administration
         {
         }
 
-        public Site Add(string name, string physicalPath, int port)
+        public Site Add(string name, string bindingProtocol, string bindingInformation, string physicalPath)
         {
             var site = this.AddElement(name);
             site.Add(new XAttribute("physicalPath", physicalPath),
-                new XElement("bindings", new XElement("binding", new XAttribute("protocol", "http"), new XAttribute("bindingInformation", "*:" + port + ":"))));
+                new XElement("bindings", new XElement("binding", new XAttribute("protocol", bindingProtocol), new XAttribute("bindingInformation", bindingInformation))));
             return new Site(site);
         }
         public void Remove(Site site)

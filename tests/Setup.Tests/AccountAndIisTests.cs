@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Web.Administration;
 using Privobex.ProGet.Setup;
 using Xunit;
 
@@ -55,9 +56,11 @@ namespace Setup.Tests
             Assert.Null(IIS.Current.GetConflictingSite(port));
 
             IIS.Current.CreateAppPool(name + "AppPool", "NetworkService", null);
-            IIS.Current.CreateWebSite(name, Machine.Dir, name + "AppPool", port, null);
+            IIS.Current.CreateWebSite(name, Machine.Dir, name + "AppPool", port, "proget.local");
 
             Assert.Equal(name, IIS.Current.GetConflictingSite(port));
+            using (var iis = new ServerManager())
+                Assert.Equal("*:" + port + ":proget.local", iis.Sites[name].Bindings.Single().BindingInformation);
         }
     }
 }
