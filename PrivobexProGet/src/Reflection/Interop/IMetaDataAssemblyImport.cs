@@ -32,21 +32,27 @@ namespace Privobex.ProGet.Reflection.Interop
         );
         void GetFileProps(
             [In] uint mdf,
-            [Out] [MarshalAs(UnmanagedType.BStr)] out string pszName,
-            [Out] out Guid ppbHashValue,
+            [Out] [MarshalAs(UnmanagedType.LPWStr)] StringBuilder szName,
+            [In] uint cchName,
+            [Out] out uint pchName,
+            [Out] out IntPtr ppbHashValue,
             [Out] out uint pcbHashValue,
             [Out] out uint pdwFileFlags
         );
         void GetExportedTypeProps(
             [In] uint mdct,
-            [Out] [MarshalAs(UnmanagedType.BStr)] out string pszName,
+            [Out] [MarshalAs(UnmanagedType.LPWStr)] StringBuilder szName,
+            [In] uint cchName,
+            [Out] out uint pchName,
             [Out] out uint ptkImplementation,
             [Out] out uint ptkTypeDef,
             [Out] out uint pdwExportedTypeFlags
         );
         void GetManifestResourceProps(
             [In] uint mdmr,
-            [Out] [MarshalAs(UnmanagedType.BStr)] out string pszName,
+            [Out] [MarshalAs(UnmanagedType.LPWStr)] StringBuilder szName,
+            [In] uint cchName,
+            [Out] out uint pchName,
             [Out] out uint ptkImplementation,
             [Out] out uint pdwOffset,
             [Out] out uint pdwResourceFlags
@@ -92,7 +98,7 @@ namespace Privobex.ProGet.Reflection.Interop
             [In, MarshalAs(UnmanagedType.LPWStr)] string szAppBase,
             [In, MarshalAs(UnmanagedType.LPWStr)] string szPrivateBin,
             [In, MarshalAs(UnmanagedType.LPWStr)] string szAssemblyName,
-            [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] object[] ppIUnk,
+            [Out, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.IUnknown, SizeParamIndex = 4)] object[] ppIUnk,
             [In] uint cMax,
             [Out] out uint pcAssemblies
         );
